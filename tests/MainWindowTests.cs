@@ -15,13 +15,14 @@ namespace Biblia.Tests
     {
         public static string Dir { get { return AppDomain.CurrentDomain.BaseDirectory; } }
 
-        public static void Reset()
+        public static void Reset(bool deleteFiles = true)
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 f.Dispose();
             Directory.SetCurrentDirectory(Dir);
-            foreach (string f in new string[] { "settings.xml", "history.txt", "english.lng", "other.bib" })
-                File.Delete(Path.Combine(Dir, f));
+            if (deleteFiles)
+                foreach (string f in new string[] { "settings.xml", "history.txt", "english.lng", "other.bib" })
+                    File.Delete(Path.Combine(Dir, f));
             Settings.CurrentSettings = new Settings();
             BibleRecord.VersNameFormat = "1Jn.2:3";
         }
@@ -37,6 +38,17 @@ namespace Biblia.Tests
             f.Show();
             Application.DoEvents();
             return f;
+        }
+
+        public static ToolStripMenuItem Menu(Form f, string name)
+        {
+            return Get<ToolStripMenuItem>(f, name);
+        }
+
+        public static T Open<T>() where T : Form
+        {
+            Application.DoEvents();
+            return Application.OpenForms.OfType<T>().Last();
         }
 
         public static T Get<T>(object o, string name)
@@ -100,6 +112,66 @@ namespace Biblia.Tests
 
             Window.Get<Button>(f, "bNextPage").PerformClick();
             Assert.Equal("Ps. 23:2", tVersName.Text);
+        }
+
+        [Fact]
+        public void SearchFindsWordsInTheTickedBooksAndJumpsToAHit()
+        {
+            FormBiblia f = Window.Open();
+            Window.Menu(f, "menuSearch").PerformClick();
+            FormSearch search = Window.Open<FormSearch>();
+            ListBox results = Window.Get<ListBox>(search, "listResults");
+
+            Window.Get<TextBox>(search, "tSearch").Text = "ligh?";
+            Window.Get<Button>(search, "bStart").PerformClick();
+            Assert.Equal(new[] { "Gen.1:3", "Jn.1:4", "Jn.1:5" }, results.Items.Cast<object>().Select(r => Window.Get<string>(r, "VersName").Trim()).ToArray());
+
+            Window.Get<CheckedListBox>(search, "clbBooks").SetItemChecked(2, false);
+            Window.Get<TextBox>(search, "tSearch").Text = "the light";
+            Window.Get<Button>(search, "bStart").PerformClick();
+            Assert.Equal(2, results.Items.Count);
+
+            results.SelectedIndex = 1;
+            Window.Get<Button>(search, "bJump").PerformClick();
+            Assert.Equal("Jn.1:5", Window.Get<TextBox>(f, "tVersName").Text);
+            Assert.Equal("Jn.1:5 - sample", Window.Menu(f, "menuHistory").DropDownItems[0].Text);
+        }
+
+        [Fact]
+        public void SettingsAreInForceAtOnceAndAfterARestart()
+        {
+            FormBiblia f = Window.Open();
+            Window.Menu(f, "menuSettings").PerformClick();
+            FormSettings settings = Window.Open<FormSettings>();
+            Window.Get<TabControl>(settings, "tabControl1").SelectedIndex = 1;
+            ListBox styles = Window.Get<ListBox>(settings, "listStyle1");
+            styles.SelectedItem = Settings.CurrentSettings.BibleStyle["Comments1"];
+            Window.Get<CheckBox>(settings, "cShow1").Checked = false;
+            Window.Get<NumericUpDown>(settings, "NUDVersCountPerPage").Value = 20;
+            Assert.Contains("Light is the first work", Window.Get<RichTextBox>(f, "tMain").Text);
+            settings.Close();
+            Assert.DoesNotContain("Light is the first work", Window.Get<RichTextBox>(f, "tMain").Text);
+
+            f.Close();
+            Window.Reset(false);
+            f = Window.Open();
+            Assert.Equal(20, Settings.CurrentSettings.VersCountPerPage);
+            Assert.False(Settings.CurrentSettings.BibleStyle["Comments1"].Show);
+            Assert.DoesNotContain("Light is the first work", Window.Get<RichTextBox>(f, "tMain").Text);
+        }
+
+        [Fact]
+        public void ExportWritesTheEditionThroughTheTemplates()
+        {
+            FormBiblia f = Window.Open();
+            Window.Menu(f, "menuExport").PerformClick();
+            FormExport export = Window.Open<FormExport>();
+            string file = Path.Combine(Window.Dir, "export.html");
+            Window.Call(export, "Export", file);
+            string html = File.ReadAllText(file);
+            Assert.Contains("King James Version (sample)", html);
+            Assert.Contains("<a href=\"#9\">Jn.1.4</a>", html);
+            Assert.Contains("For God so loved the world", html);
         }
     }
 }
