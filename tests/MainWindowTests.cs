@@ -173,5 +173,24 @@ namespace Biblia.Tests
             Assert.Contains("<a href=\"#9\">Jn.1.4</a>", html);
             Assert.Contains("For God so loved the world", html);
         }
+
+        [Fact]
+        public void CopyPutsTheSelectedVersesOnTheClipboardInTheFormatsTurnedOn()
+        {
+            Window.WriteSettings("CopyAsHtml=\"False\"");
+            FormBiblia f = Window.Open();
+            RichTextBox tMain = Window.Get<RichTextBox>(f, "tMain");
+            int start = tMain.Text.IndexOf("without form");
+            tMain.Select(start, tMain.Text.IndexOf("God said") - start);
+            Window.Menu(f, "menuCopy").PerformClick();
+
+            IDataObject data = Clipboard.GetDataObject();
+            string text = (string)data.GetData(DataFormats.UnicodeText);
+            Assert.StartsWith("„\r\nGen. 1:2 And the earth was without form", text);
+            Assert.Contains("\r\nGen. 1:3 And God said", text);
+            Assert.EndsWith("”\u0020Gen. 1:2-3", text);
+            Assert.Contains(@"\i\up0 \par Light is the first work of creation.", (string)data.GetData(DataFormats.Rtf));
+            Assert.False(data.GetDataPresent(DataFormats.Html));
+        }
     }
 }
