@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -191,6 +192,64 @@ namespace Biblia.Tests
             Assert.EndsWith("”\u0020Gen. 1:2-3", text);
             Assert.Contains(@"\i\up0 \par Light is the first work of creation.", (string)data.GetData(DataFormats.Rtf));
             Assert.False(data.GetDataPresent(DataFormats.Html));
+        }
+
+        /// <summary>
+        /// other.bib: sample.bib behind a preface line, with a sync section that says so.
+        /// </summary>
+        static void WriteShiftedEdition()
+        {
+            List<string> lines = File.ReadAllLines(Path.Combine(Window.Dir, "sample.bib")).ToList();
+            lines[0] = "Other edition";
+            lines.Insert(1, "00000|Preface|.Pref.1.1||To the reader.||");
+            lines.AddRange(new[] { "Hash", "0", "SyncInfoBaseContentLines", "0-11", "SyncInfoThisContentLines", "1-12", "SyncInfoEnd" });
+            File.WriteAllLines(Path.Combine(Window.Dir, "other.bib"), lines);
+        }
+
+        [Fact]
+        public void SwitchingEditionsKeepsThePlaceAndTheLastOneOpensNextTime()
+        {
+            WriteShiftedEdition();
+            Window.WriteSettings("StartUpBible=\"1\"");
+            FormBiblia f = Window.Open();
+            Assert.Equal("sample", f.BibleCurrent.BibleShortName);
+            f.GotoVers(2, false);
+
+            ToolStripItemCollection editions = Window.Menu(f, "menuBible").DropDownItems;
+            editions[0].PerformClick();
+            Assert.Equal("other", f.BibleCurrent.BibleShortName);
+            Assert.Equal(3, Window.Get<int>(f, "CurrentVers"));
+            Assert.Equal("Gen. 1:3", Window.Get<TextBox>(f, "tVersName").Text);
+
+            editions[1].PerformClick();
+            Assert.Equal(2, Window.Get<int>(f, "CurrentVers"));
+
+            editions[0].PerformClick();
+            f.Close();
+            Window.Reset(false);
+            Assert.Equal("other", Window.Open().BibleCurrent.BibleShortName);
+        }
+
+        [Fact]
+        public void HistoryListsTheVersesGoneToAndKeepsThemForHistoryDays()
+        {
+            FormBiblia f = Window.Open();
+            f.GotoVers(2, true);
+            f.GotoVers(11, true);
+            f.Close();
+
+            Window.Reset(false);
+            f = Window.Open();
+            ToolStripItemCollection history = Window.Menu(f, "menuHistory").DropDownItems;
+            Assert.Equal(new[] { "Jn.3:16 - sample", "Gen.1:3 - sample" }, history.Cast<ToolStripItem>().Select(i => i.Text).ToArray());
+            history[1].PerformClick();
+            Assert.Equal("Gen. 1:3", Window.Get<TextBox>(f, "tVersName").Text);
+            f.Close();
+
+            Window.Reset(false);
+            Window.WriteSettings("HistoryDays=\"0\"");
+            f = Window.Open();
+            Assert.Equal(0, Window.Menu(f, "menuHistory").DropDownItems.Count);
         }
     }
 }
