@@ -185,7 +185,6 @@ namespace Biblia
             this.tVersName.Location = new System.Drawing.Point(39, 4);
             this.tVersName.Name = "tVersName";
             this.tVersName.Size = new System.Drawing.Size(150, 20);
-            this.toolTip1.SetToolTip(this.tVersName, "Type a reference, e.g. Jn 3:16");
             this.tVersName.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tVersName_KeyDown);
             // 
             // bGo

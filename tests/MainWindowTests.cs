@@ -251,5 +251,61 @@ namespace Biblia.Tests
             f = Window.Open();
             Assert.Equal(0, Window.Menu(f, "menuHistory").DropDownItems.Count);
         }
+
+        [Fact]
+        public void SavedLanguageFileTranslatedAndOpenedChangesTheWindowsTexts()
+        {
+            FormBiblia f = Window.Open();
+            Window.Menu(f, "menuLanguageSave").PerformClick();
+            string english = File.ReadAllText(Path.Combine(Window.Dir, "english.lng"));
+            Assert.Contains("ID=\"FormBiblia.menuStrip1.menuTools\"", english);
+            Assert.Contains("ID=\"FormSettings.tabControl1.tabPageGeneral\"", english);
+            Assert.Contains("ID=\"FormExport.gSettings\"", english);
+
+            string hungarian = Path.Combine(Window.Dir, "hungarian.lng");
+            File.WriteAllText(hungarian, english.Replace("Translated=\"&amp;Tools\"", "Translated=\"&amp;Eszközök\"")
+                .Replace("Translated=\"Search\"", "Translated=\"Keresés\""), System.Text.Encoding.Unicode);
+            f.Close();
+            Window.Reset();
+            Window.WriteSettings("LanguageFile=\"" + hungarian + "\"");
+            f = Window.Open();
+            Assert.Equal("&Eszközök", Window.Menu(f, "menuTools").Text);
+            Window.Menu(f, "menuSearch").PerformClick();
+            Assert.Equal("Keresés", Window.Open<FormSearch>().Text);
+        }
+
+        [Fact]
+        public void UpdateCheckReportsANewerVersionFromUpdateUrl()
+        {
+            System.Net.HttpListener server = new System.Net.HttpListener();
+            server.Prefixes.Add("http://127.0.0.1:18931/");
+            server.Start();
+            server.BeginGetContext(r =>
+            {
+                System.Net.HttpListenerResponse response = server.EndGetContext(r).Response;
+                byte[] body = System.Text.Encoding.UTF8.GetBytes("99.0\nA new version is out.");
+                response.OutputStream.Write(body, 0, body.Length);
+                response.Close();
+            }, null);
+            File.WriteAllText(Path.Combine(Window.Dir, "settings.xml"), "<Settings UpdateUrl=\"http://127.0.0.1:18931/Biblia.txt\" UpdateCheckDays=\"1\" UpdateCheckLastTime=\""
+                + DateTime.Now.AddDays(-2).ToString("yyyy.MM.dd. HH:mm:ss") + "\" />");
+
+            string shown = null;
+            Timer timer = new Timer();
+            timer.Interval = 200;
+            timer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(b => b.Text == "New version");
+                if (box == null) return;
+                shown = string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text)) + box.Text;
+                box.Close();
+                timer.Stop();
+            };
+            timer.Start();
+            Window.Open();
+            server.Stop();
+            Assert.True(DateTime.Now - Settings.CurrentSettings.UpdateCheckLastTime < TimeSpan.FromMinutes(1));
+            Assert.NotNull(shown);
+        }
     }
 }
