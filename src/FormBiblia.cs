@@ -358,7 +358,8 @@ namespace Biblia
 
         /// <summary>
         /// Links are ';'-separated verse indexes; a negative one ends a range begun by the link
-        /// before it and shows only the part of its name that differs.
+        /// before it and shows only the part of its name that differs. Other text is shown as
+        /// it is.
         /// </summary>
         string RenderLinks(BibleRecord br)
         {
@@ -366,7 +367,12 @@ namespace Biblia
             string prevversname = "";
             foreach (string link in br.Links.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
             {
-                int i = int.Parse(link);
+                int i;
+                if (!int.TryParse(link, out i))
+                {
+                    result += (result == "" ? "" : "; ") + link;
+                    continue;
+                }
                 string versname = BibleCurrent.BR[Math.Abs(i)].VersName;
                 if (i < 0)
                     result += "-" + BibleRecord.GetVersNameDiff(prevversname, versname);

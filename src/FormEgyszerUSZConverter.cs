@@ -85,7 +85,6 @@ namespace Biblia
                             item = new BibleRecord();
                             bible.BR.Add(item);
                         }
-                        item.ChapterName = s.Substring(1);
                         // The abbreviation plus the text from the last space; "# ... 5" in the
                         // first book gives "Mt. 5".
                         str5 = strArray[num7] + s.Substring(s.LastIndexOf(' '));
@@ -126,7 +125,7 @@ namespace Biblia
                             item = new BibleRecord();
                             bible.BR.Add(item);
                         }
-                        item.VersName = str5 + "." + s.Substring(0, s.IndexOf(' '));
+                        BibleRecord.ParseVersName(str5 + "." + s.Substring(0, s.IndexOf(' ')), out item.VersName0, out item.VersName1, out item.VersName2, out item.VersName3);
                         // Numbered from 0 across the whole text, so vers ends equal to the verse
                         // count.
                         item.VersIndex = vers++;

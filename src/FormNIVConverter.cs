@@ -92,7 +92,6 @@ namespace Biblia
                     // "CHAPTER 5" after "Ge." gives sHebrewName "Ge. 5" and sNIVName "Gen 5".
                     sHebrewName = HB[hbindex] + sIn.Substring(sIn.LastIndexOf(' '));
                     sNIVName = NIV[hbindex] + sIn.Substring(sIn.LastIndexOf(' '));
-                    BR.ChapterName = sNIVName;
                     iChpt++;
                     sp += iChpt.ToString("0000") + " " + sIn + " => " + sNIVName + "\n";
                     oldgetstate = 'C';
@@ -134,7 +133,7 @@ namespace Biblia
                     if (j == -1) throw new Exception("Hibas versnev:" + sIn);
                     // The name keeps the ":n" part from the ':' up to the space: "Gen 5" + ":3"
                     // gives "Gen 5:3".
-                    BR.VersName = sNIVName + sIn.Substring(i, j - i); // indexossal nem jo mert Psalms113_1 nev is van
+                    BibleRecord.ParseVersName(sNIVName + sIn.Substring(i, j - i), out BR.VersName0, out BR.VersName1, out BR.VersName2, out BR.VersName3); // indexossal nem jo mert Psalms113_1 nev is van
                     BR.VersIndex = iIndex++; // innentol az indexessel lesz jo device --> // Psalm 113:1 
                     BR.VersText = sIn.Substring(j + 1);
                     oldgetstate = 'V';

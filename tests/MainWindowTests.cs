@@ -22,8 +22,9 @@ namespace Biblia.Tests
                 f.Dispose();
             Directory.SetCurrentDirectory(Dir);
             if (deleteFiles)
-                foreach (string f in new string[] { "settings.xml", "history.txt", "english.lng", "other.bib" })
-                    File.Delete(Path.Combine(Dir, f));
+                foreach (string f in Directory.GetFiles(Dir, "*.bib").Where(f => !f.EndsWith("sample.bib"))
+                    .Concat(new[] { "settings.xml", "history.txt", "english.lng" }.Select(f => Path.Combine(Dir, f))))
+                    File.Delete(f);
             Settings.CurrentSettings = new Settings();
             BibleRecord.VersNameFormat = "1Jn.2:3";
         }
@@ -50,6 +51,26 @@ namespace Biblia.Tests
         {
             Application.DoEvents();
             return Application.OpenForms.OfType<T>().Last();
+        }
+
+        /// <summary>
+        /// Closes each message box with this caption as it opens, keeping what it said.
+        /// </summary>
+        public static List<string> CloseMessageBoxes(string caption)
+        {
+            List<string> shown = new List<string>();
+            Timer timer = new Timer();
+            timer.Interval = 200;
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(b => b.Text == caption).ToList())
+                {
+                    shown.Add(string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text)));
+                    box.Close();
+                }
+            };
+            timer.Start();
+            return shown;
         }
 
         public static T Get<T>(object o, string name)
@@ -290,22 +311,11 @@ namespace Biblia.Tests
             File.WriteAllText(Path.Combine(Window.Dir, "settings.xml"), "<Settings UpdateUrl=\"http://127.0.0.1:18931/Biblia.txt\" UpdateCheckDays=\"1\" UpdateCheckLastTime=\""
                 + DateTime.Now.AddDays(-2).ToString("yyyy.MM.dd. HH:mm:ss") + "\" />");
 
-            string shown = null;
-            Timer timer = new Timer();
-            timer.Interval = 200;
-            timer.Tick += (s, e) =>
-            {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(b => b.Text == "New version");
-                if (box == null) return;
-                shown = string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text)) + box.Text;
-                box.Close();
-                timer.Stop();
-            };
-            timer.Start();
+            List<string> shown = Window.CloseMessageBoxes("New version");
             Window.Open();
             server.Stop();
             Assert.True(DateTime.Now - Settings.CurrentSettings.UpdateCheckLastTime < TimeSpan.FromMinutes(1));
-            Assert.NotNull(shown);
+            Assert.Single(shown);
         }
     }
 }
