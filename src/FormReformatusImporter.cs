@@ -115,6 +115,7 @@ namespace Biblia {
                 System.IO.Directory.SetCurrentDirectory(dir);
 
                 string[] filenames = System.IO.Directory.GetFiles(".", "*.htm");
+                Array.Sort(filenames, StringComparer.Ordinal);
                 // Step 1 output is overwritten in UTF-8, while the pages are read as code page
                 // 1250 (readhtm).
                 wbible = new System.IO.StreamWriter(Step1_OutputFilename, false, System.Text.Encoding.UTF8);
@@ -166,7 +167,6 @@ namespace Biblia {
             int bookindex = int.Parse(filename.Substring(1, 2));
             string bn = bookshortnames[bookindex];
             int chapterindex = int.Parse(filename.Substring(4, 3));
-            string chaptertitle = bn + " " + chapterindex;
             string BookLongName = chapterindex == 1 ? booklongnames[bookindex] : "";
 
             System.IO.StreamReader r = new System.IO.StreamReader(filename, System.Text.Encoding.GetEncoding(1250));
@@ -248,7 +248,6 @@ namespace Biblia {
 
                     wbible.Write(versindex.ToString("00000") + "|"
                                 + BookLongName + "|"
-                                + chaptertitle + "|"
                                 + bn + " " + versindex_str + "|"                                
                                 + SubChapter_Clean + "|"
                                 + vers_text + "|"
@@ -256,9 +255,9 @@ namespace Biblia {
                                 + GeneratedLinkses
                                 + links_text + "\n");
                     versindex++;
-                    // The chapter title and the book's long name go only on the first row of each
-                    // file; later rows of the same chapter leave those fields empty.
-                    if (first) { first = false; chaptertitle = ""; BookLongName = ""; }
+                    // The book's long name goes only on the first row of each file; later rows of
+                    // the same chapter leave that field empty.
+                    if (first) { first = false; BookLongName = ""; }
                 }
             } catch (Exception ex) {
                 // FindNext, PeekNext and ReadUntil throw "EOF" when the page runs out, and that is
@@ -627,7 +626,16 @@ namespace Biblia {
                         string[] v2 = versparsers[i5].Split(new char[] { '-' }, StringSplitOptions.RemoveEmptyEntries);
                         for (int v2i = 0; v2i < v2.Length; v2i++) {
                             string wholelink = bookshortnames[b] + " " + c + "." + v2[v2i];
-                            throw new Exception("itt ki lett commentezve vmi!");
+                            // The link becomes the verse's index in this edition, negative for the
+                            // end of a range.
+                            string n0, n1, n2, n3;
+                            BibleRecord.ParseVersName(wholelink, out n0, out n1, out n2, out n3);
+                            BibleRecord linked = bible.GetBibleRecord(n0, n1, n2, n3, false);
+                            if (linked == null) {
+                                listLogBadLinks.Items.Add(versindex.ToString("00000") + "  " + linksarray[i4] + " ??2 " + wholelink);
+                                continue;
+                            }
+                            result += (result == "" ? "" : ";") + (minusbcv || v2i > 0 ? "-" : "") + linked.VersIndex;
                         }
 
                     }
