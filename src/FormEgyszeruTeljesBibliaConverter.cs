@@ -18,6 +18,23 @@ namespace Biblia
     public FormEgyszeruTeljesBibliaConverter()
     {
       InitializeComponent();
+      // While this window works, verse names are the site's dash names ("Gen-1-1"); the main
+      // window's format comes back when it closes.
+      BibleRecord.VersNameFormat = "1Jn-2-3";
+      FormClosed += delegate { BibleRecord.VersNameFormat = ((SectionStyleForVersName)Settings.CurrentSettings.BibleStyle["VersName1"]).VersNameFormat; };
+    }
+
+    /// <summary>
+    /// Stores a dash name split at its first two dashes, so that "Gen-1-1" and a joined verse
+    /// such as "Lev-11-13-Lev-11-19" come back unchanged as VersName.
+    /// </summary>
+    static void SetVersName(BibleRecord br, string versname)
+    {
+      string[] parts = versname.Split(new char[] { '-' }, 3);
+      br.VersName0 = "";
+      br.VersName1 = parts[0];
+      br.VersName2 = parts[1];
+      br.VersName3 = parts[2];
     }
 
     private void bDownload_Click(object sender, EventArgs e)
@@ -62,9 +79,9 @@ namespace Biblia
         tmp = tmp.Replace("&amp;", "&");
         string P = "http://www.biblegateway.com/passage" + tmp;
         wc.DownloadFile(P, filename);
-        // The loop stops only after book 66 chapter 21 has been downloaded; that pair is its only
+        // The loop stops only after book 66 chapter 22 has been downloaded; that pair is its only
         // exit.
-        if (konyvsorszam == 66 && versszam == 22)
+        if (konyvsorszam == 66 && versszam == 23)
           break;
       }
     }
@@ -204,7 +221,7 @@ namespace Biblia
       int x = 1;
       foreach (string filename in files)
       {
-        if (filename.StartsWith(@".\ERV\b") && filename.EndsWith(".htm"))
+        if (Path.GetFileName(filename).StartsWith("b") && filename.EndsWith(".htm"))
         {
           StreamReader sr = new StreamReader(filename);
           f = sr.ReadToEnd();
@@ -228,11 +245,12 @@ namespace Biblia
     {
       Bible b = new Bible();
       string[] files = Directory.GetFiles(@".\ERV");
+      Array.Sort(files, StringComparer.Ordinal);
       int x = 1;
       tWarning.Visible = false;
       foreach (string filename in files)
       {
-        if (filename.StartsWith(@".\ERV\b") && filename.EndsWith(".html"))
+        if (Path.GetFileName(filename).StartsWith("b") && filename.EndsWith(".html"))
         {
           ConvertOneHtmlToBible(b, filename);
           labelConvertJelzo.Text = filename + "  [" + x++ + "]";
@@ -260,7 +278,7 @@ namespace Biblia
         int vi = b.BR.Count + 1;
         br.VersIndex = vi - 1;
         FindNext("<h3>");
-        br.ChapterName = ReadUntil("</h3>");
+        ReadUntil("</h3>");
 
         string tmp = "<span id=\"hu-ERV-HU-";
         // A first verse that is not a plain span is taken to follow a heading, whose text becomes
@@ -269,7 +287,7 @@ namespace Biblia
         if (lastfound == tmp)
         {
           FindNext("text");
-          br.VersName = ReadUntil("\"");
+          SetVersName(br, ReadUntil("\""));
           // These one-chapter books put their first verse number in a sup, not in a chapter-number
           // span.
           if (br.VersName == "Phlm-1-1" || br.VersName == "2John-1-1" || br.VersName == "3John-1-1" || br.VersName == "Jude-1-1")
@@ -282,7 +300,7 @@ namespace Biblia
         {
           FindNext(tmp);
           FindNext("text");
-          br.VersName = ReadUntil("\">");
+          SetVersName(br, ReadUntil("\">"));
           br.SubChapter = ReadUntil("<");
           if (br.VersName == "Obad-1-1")
             FindNext("</sup>");
@@ -311,7 +329,7 @@ namespace Biblia
             vi++;
             br.VersIndex = vi - 1;
             FindNext("text");
-            br.VersName = ReadUntil("\"");
+            SetVersName(br, ReadUntil("\""));
             FindNext("</sup>");
             if (PeekNext("<span class=\"indent-1-breaks\">"))
               FindNext("</span>");
@@ -326,7 +344,7 @@ namespace Biblia
             br.VersIndex = vi - 1;
             FindNext(tmp);
             FindNext("text");
-            br.VersName = ReadUntil("\">");
+            SetVersName(br, ReadUntil("\">"));
             br.SubChapter = ReadUntil("<");
             FindNext("</sup>");
             br.VersText = ReadUntil("</span>");
@@ -426,7 +444,7 @@ namespace Biblia
           // later pieces are new records.
           BibleRecord newbr = ((j == 0) ? (b.BR[i]) : (new BibleRecord()));
           newbr.VersIndex = i;
-          newbr.VersName = string.Format("{0}-{1}-{2}", tmp[0], tmp[1], chapter);
+          SetVersName(newbr, string.Format("{0}-{1}-{2}", tmp[0], tmp[1], chapter));
           newbr.VersText = sv[j];
           if (j != 0)
           {
@@ -764,10 +782,11 @@ namespace Biblia
       konyvnev.Add("Jude", "Júd");
       konyvnev.Add("Rev", "Jel");
 
-      for (int i = 1; i < b.BR.Count; i++)
+      for (int i = 0; i < b.BR.Count; i++)
       {
-        // Only this replacement is applied; the konyvnev table above is filled but not read.
-        b.BR[i].VersName = b.BR[i].VersName.Replace("Ezsdr", "Ezsd");
+        // Each book gets its Hungarian name from the table, with "Ezsdr" shortened to "Ezsd".
+        b.BR[i].VersName1 = konyvnev[b.BR[i].VersName0 + b.BR[i].VersName1].Replace("Ezsdr", "Ezsd");
+        b.BR[i].VersName0 = "";
       }
       tWarning.Text = warnings;
       tWarning.Visible = true;
@@ -851,9 +870,9 @@ namespace Biblia
       int B = 0;
       for (int i = 0; i < b.BibleVersCount; i++)
       {
-        // A chapter name ending in " 1" is taken as the first chapter of a book, and the titles
-        // are given in table order, so the count of such records must not be above the 66 names.
-        if (b.BR[i].ChapterName.EndsWith(" 1"))
+        // The first verse of chapter 1 starts a book, and the titles are given in table order, so
+        // the count of such records must not be above the 66 names.
+        if (b.BR[i].VersName2 == "1" && b.BR[i].VersName3 == "1")
         {
           warnings += string.Format("{0}{1}", Environment.NewLine, fúll_bookname[B]);
           b.BR[i].BookTitle = fúll_bookname[B++];
@@ -918,6 +937,7 @@ namespace Biblia
     private void bExportH3_Click(object sender, EventArgs e)
     {
       string[] files = Directory.GetFiles(@".\ERV");
+      Array.Sort(files, StringComparer.Ordinal);
       int x = 1;
       tWarning.Visible = false;
       StringBuilder warningsb = new StringBuilder();
@@ -927,7 +947,7 @@ namespace Biblia
       string lastsubchapter = "";
       foreach (string filename in files)
       {
-        if (filename.StartsWith(@".\ERV\b") && filename.EndsWith(".html"))
+        if (Path.GetFileName(filename).StartsWith("b") && filename.EndsWith(".html"))
         {
           StreamReader sr = new StreamReader(filename);
           f = sr.ReadToEnd();
