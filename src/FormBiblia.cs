@@ -335,7 +335,8 @@ namespace Biblia
 
         /// <summary>
         /// The parts of verses from..to of BibleCurrent in the styles whose names end in n; '@' is
-        /// a line break in verse texts and separates comments. The display styles start with the
+        /// a line break in verse texts and separates comments, and links (verse indexes, a
+        /// negative one ending a range) show as references. The display styles start with the
         /// edition's title.
         /// </summary>
         List<Part> RenderParts(int from, int to, string n)
@@ -351,36 +352,9 @@ namespace Biblia
                 AddPart(parts, "VersName" + n, br.VersName + " ", i);
                 AddPart(parts, "VersText" + n, br.VersText.Replace('@', '\n'), i);
                 AddPart(parts, "Comments" + n, br.Comments.Replace('@', '\n'), i);
-                AddPart(parts, "Links" + n, RenderLinks(br), i);
+                AddPart(parts, "Links" + n, FormEgyszeruTeljesBibliaConverter.RenderBibleRecordLinksToReadableText(BibleCurrent, br.Links), i);
             }
             return parts;
-        }
-
-        /// <summary>
-        /// Links are ';'-separated verse indexes; a negative one ends a range begun by the link
-        /// before it and shows only the part of its name that differs. Other text is shown as
-        /// it is.
-        /// </summary>
-        string RenderLinks(BibleRecord br)
-        {
-            string result = "";
-            string prevversname = "";
-            foreach (string link in br.Links.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
-            {
-                int i;
-                if (!int.TryParse(link, out i))
-                {
-                    result += (result == "" ? "" : "; ") + link;
-                    continue;
-                }
-                string versname = BibleCurrent.BR[Math.Abs(i)].VersName;
-                if (i < 0)
-                    result += "-" + BibleRecord.GetVersNameDiff(prevversname, versname);
-                else
-                    result += (result == "" ? "" : "; ") + versname;
-                prevversname = versname;
-            }
-            return result;
         }
 
         /// <summary>

@@ -899,7 +899,7 @@ namespace Biblia
 
     const string validlinkchars = "0123456789-;";
 
-    string RenderBibleRecordLinksToReadableText(Bible b, string text)
+    internal static string RenderBibleRecordLinksToReadableText(Bible b, string text)
     {
       string szoveg = "";
       string[] linkek = text.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
