@@ -180,7 +180,7 @@ namespace Biblia
         /// </summary>
         public static string VersNameBuilder(string unformattedVersName)
         {
-            char[] trimChars = new char[] { ' ', '.', ',', ';', '_' };
+            char[] trimChars = new char[] { ' ', '.', ',', ';', '_', ':' };
             string s = unformattedVersName.Trim().Trim(trimChars);
             if (s == "") return "";
 
