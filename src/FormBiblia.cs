@@ -368,16 +368,17 @@ namespace Biblia
             to = Math.Min(to, BibleCurrent.BibleVersCount - 1);
             rtb.BackColor = Style("BackGround1").Color;
             List<Part> parts = RenderParts(from, to, "1");
-            StringBuilder text = new StringBuilder();
-            if (rtb == tMain) VersStarts.Clear();
-            foreach (Part part in parts)
-            {
-                if (rtb == tMain)
-                    while (VersStarts.Count <= part.VersIndex - from) VersStarts.Add(text.Length + part.Style.NLB.Length);
-                text.Append(part.Text);
-            }
             if (rtb == tMain)
-                while (VersStarts.Count <= to - from) VersStarts.Add(text.Length);
+            {
+                VersStarts.Clear();
+                int length = 0;
+                foreach (Part part in parts)
+                {
+                    while (VersStarts.Count <= part.VersIndex - from) VersStarts.Add(length + part.Style.NLB.Length);
+                    length += part.Text.Length;
+                }
+                while (VersStarts.Count <= to - from) VersStarts.Add(length);
+            }
             rtb.Rtf = Rtf(parts);
         }
 
