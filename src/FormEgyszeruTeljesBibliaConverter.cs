@@ -438,6 +438,7 @@ namespace Biblia
         if (sv.Length != darab)
           warnings += string.Format("{0}WARNING_SPLITCOUNTDIFF Vers: '{1}' szetbontasidarabszam={2}  SplitCount={3}{0}", Environment.NewLine, b.BR[i].VersName, darab, sv.Length);
 
+        BibleRecord firstpiece = b.BR[i];
         for (int j = 0; j < sv.Length; j++)
         {
           // The first piece reuses the original record, so its comments stay on the first verse;
@@ -459,7 +460,7 @@ namespace Biblia
           chapter++;
         }
         i--;
-        warnings += string.Format("{0}{1}  Verses={2}  {3}{0}", Environment.NewLine, b.BR[i].VersName, darab, (b.BR[i].Comments == "" ? "" : "WARNING_COMMENT_REMAINS_IN_FIRST_LINE: " + b.BR[i].Comments));
+        warnings += string.Format("{0}{1}  Verses={2}  {3}{0}", Environment.NewLine, b.BR[i].VersName, darab, (firstpiece.Comments == "" ? "" : "WARNING_COMMENT_REMAINS_IN_FIRST_LINE: " + firstpiece.Comments));
         string[] sv2 = s2.Split(pipechar);
         foreach (string ss in sv2)
         {

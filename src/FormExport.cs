@@ -199,9 +199,8 @@ namespace Biblia
                 errorhelp = "TOC-Chapters";
                 int chapterListCount = 0; 
                 // Chapter starts are found as records whose VersName3 is "1". The first one is
-                // skipped because the book entry already links to it. Last is treated as
-                // exclusive.
-                for(int Xi = (b.BookInterval[Xk].First); Xi < (b.BookInterval[Xk].Last); Xi++) {
+                // skipped because the book entry already links to it. Last is inclusive.
+                for(int Xi = (b.BookInterval[Xk].First); Xi <= (b.BookInterval[Xk].Last); Xi++) {
                     if(b.BR[Xi].VersName3 == "1") {
                         chapterListCount++;
                         if(chapterListCount != 1) {

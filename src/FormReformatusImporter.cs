@@ -621,6 +621,8 @@ namespace Biblia {
                     if (minusbcv && v.Contains(".")) {
                         v = v.Substring(0, v.IndexOf('.'));
                     }
+                    // b999999: step 1 did not know the book, so the verse is not there.
+                    if (b >= bookshortnames.Length) { listLogBadLinks.Items.Add(versindex.ToString("00000") + "  " + linksarray[i4] + " ??2 "); continue; }
                     string[] versparsers = v.Split(new char[] { '.' }, StringSplitOptions.RemoveEmptyEntries);
                     for (int i5 = 0; i5 < versparsers.Length; i5++) {
                         string[] v2 = versparsers[i5].Split(new char[] { '-' }, StringSplitOptions.RemoveEmptyEntries);
