@@ -53,6 +53,17 @@ namespace Biblia
         }
 
         /// <summary>
+        /// Applies the loaded language file; the editions and the history keep their own texts.
+        /// </summary>
+        void ApplyTranslations()
+        {
+            InitEnglishTexts();
+            TranslationBank.ApplyLoadedTranslationsOnForm(this, toolTip1);
+            foreach (ToolStripItem item in menuBible.DropDownItems) item.Text = Path.GetFileNameWithoutExtension(BibleFiles[(int)item.Tag]);
+            foreach (ToolStripItem item in menuHistory.DropDownItems) item.Text = item.Tag.ToString();
+        }
+
+        /// <summary>
         /// The folder of the exe (also under a test host, where Application.StartupPath is the
         /// host's).
         /// </summary>
@@ -72,6 +83,7 @@ namespace Biblia
         {
             Settings s = Settings.CurrentSettings;
             s.Load(StartupFile("settings.xml"));
+            BibleRecord.VersNameFormat = ((SectionStyleForVersName)Style("VersName1")).VersNameFormat;
             if (s.StartUpWindowUse) Bounds = s.StartUpWindow;
             splitContainer1.SplitterDistance = s.TOCWidth;
             tTOC.Font = Style("TableOfContents1").Font;
@@ -79,8 +91,7 @@ namespace Biblia
             if (s.LanguageFile != "")
                 try { TranslationBank.Load(s.LanguageFile); }
                 catch { }
-            InitEnglishTexts();
-            TranslationBank.ApplyLoadedTranslationsOnForm(this, toolTip1);
+            ApplyTranslations();
 
             string historyfile = StartupFile("history.txt");
             if (File.Exists(historyfile))
@@ -156,6 +167,8 @@ namespace Biblia
                 formprogress.Refresh();
                 Bibles[index] = new Bible(BibleFiles[index], index, Path.GetFileNameWithoutExtension(BibleFiles[index]), formprogress);
                 formprogress.Close();
+                // Closing the progress window leaves Mono's keyboard focus off the main window.
+                BeginInvoke(new MethodInvoker(delegate { Activate(); tMain.Focus(); }));
             }
             return Bibles[index];
         }
@@ -382,6 +395,12 @@ namespace Biblia
             rtb.Rtf = Rtf(parts);
         }
 
+        /// <summary>
+        /// Mono's RTF reader moves each later style boundary by one character per \uN escape, so
+        /// the characters that code page 1250 holds are written as its bytes.
+        /// </summary>
+        static readonly Encoding Cp1250 = Encoding.GetEncoding(1250);
+
         static string Rtf(List<Part> parts)
         {
             List<string> fonts = new List<string>();
@@ -398,12 +417,16 @@ namespace Biblia
                 {
                     if (c == '\n') body.Append("\\par ");
                     else if (c == '\\' || c == '{' || c == '}') body.Append("\\" + c);
-                    else if (c > 127) body.Append("\\u" + (short)c + "?");
+                    else if (c > 127)
+                    {
+                        byte[] b = Cp1250.GetBytes(c.ToString());
+                        body.Append(Cp1250.GetString(b) == c.ToString() ? string.Format("\\'{0:x2}", b[0]) : "\\u" + (short)c + "?");
+                    }
                     else body.Append(c);
                 }
                 body.Append("}");
             }
-            StringBuilder rtf = new StringBuilder("{\\rtf1\\ansi\\deff0{\\fonttbl");
+            StringBuilder rtf = new StringBuilder("{\\rtf1\\ansi\\ansicpg1250\\deff0{\\fonttbl");
             for (int i = 0; i < fonts.Count; i++) rtf.AppendFormat("{{\\f{0} {1};}}", i, fonts[i]);
             rtf.Append("}{\\colortbl ;");
             foreach (int argb in colors)
@@ -570,8 +593,7 @@ namespace Biblia
             if (openFileDialogLanguage.ShowDialog() != DialogResult.OK) return;
             TranslationBank.Load(openFileDialogLanguage.FileName);
             Settings.CurrentSettings.LanguageFile = openFileDialogLanguage.FileName;
-            InitEnglishTexts();
-            TranslationBank.ApplyLoadedTranslationsOnForm(this, toolTip1);
+            ApplyTranslations();
             if (formsearch != null) formsearch.ApplyTranslationsOnNextActivation = true;
             if (formsettings != null) formsettings.ApplyTranslationsOnNextActivation = true;
         }

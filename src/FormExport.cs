@@ -110,8 +110,16 @@ namespace Biblia
         }
     }
 
-    // targetFilename empty =>  we export only a 1st few records into preview area
     private void Export(string targetFilename)
+    {
+        // The export's verse name format is in force only while it runs.
+        string versnameformat = BibleRecord.VersNameFormat;
+        try { ExportInVersNameFormat(targetFilename); }
+        finally { BibleRecord.VersNameFormat = versnameformat; }
+    }
+
+    // targetFilename empty =>  we export only a 1st few records into preview area
+    private void ExportInVersNameFormat(string targetFilename)
     {
         tPreview.Text = "";
         if(b == null)
@@ -173,8 +181,7 @@ namespace Biblia
         string a_ending = GetTextBoxCorrectedText(tEnding);
 
 
-            // Static setting, so it also affects any other BibleRecord use that reads
-            // VersNameFormat.
+            // Static setting: Export puts the format it found back when done.
             BibleRecord.VersNameFormat = this.tVersNameFormat.Text;
 
         // Rendering...

@@ -61,7 +61,7 @@ namespace Biblia.Tests
             Window.Call(importer, "bBible_Click", null, null);
             FormBiblia second = Window.Open<FormBiblia>();
             Assert.NotSame(f, second);
-            Assert.Contains("Jn.1:1-3", Window.Get<RichTextBox>(second, "tMain").Text);
+            Assert.Contains("Jn. 1:1-3", Window.Get<RichTextBox>(second, "tMain").Text);
         }
     }
 }

@@ -134,6 +134,22 @@ namespace Biblia.Tests
 
             Window.Get<Button>(f, "bNextPage").PerformClick();
             Assert.Equal("Ps. 23:2", tVersName.Text);
+
+            // Letters above 127 leave the styles in place.
+            File.WriteAllLines(Path.Combine(Window.Dir, "zhun.bib"), new[] { "Próba kiadás",
+                "00000|Pál levele a rómaiakhoz|.Róm.1.1|Köszöntés|Pál, Jézus Krisztus szolgája, elhívott apostol.||",
+                "00001||.Róm.1.2||Mert úgy szerette Isten a világot. Az első könyvemet megírtam, türelmes és jóságos.||" });
+            f.Close();
+            Window.Reset(false);
+            f = Window.Open();
+            Window.Menu(f, "menuBible").DropDownItems[1].PerformClick();
+            tMain = Window.Get<RichTextBox>(f, "tMain");
+            foreach (string versetext in new[] { "Pál, Jézus", "Mert úgy" })
+            {
+                tMain.Select(tMain.Text.IndexOf(versetext), 1);
+                Assert.Equal(System.Drawing.Color.Black.ToArgb(), tMain.SelectionColor.ToArgb());
+                Assert.False(tMain.SelectionFont.Bold);
+            }
         }
 
         [Fact]
@@ -146,7 +162,7 @@ namespace Biblia.Tests
 
             Window.Get<TextBox>(search, "tSearch").Text = "ligh?";
             Window.Get<Button>(search, "bStart").PerformClick();
-            Assert.Equal(new[] { "Gen.1:3", "Jn.1:4", "Jn.1:5" }, results.Items.Cast<object>().Select(r => Window.Get<string>(r, "VersName").Trim()).ToArray());
+            Assert.Equal(new[] { "Gen. 1:3", "Jn. 1:4", "Jn. 1:5" }, results.Items.Cast<object>().Select(r => Window.Get<string>(r, "VersName").Trim()).ToArray());
 
             Window.Get<CheckedListBox>(search, "clbBooks").SetItemChecked(2, false);
             Window.Get<TextBox>(search, "tSearch").Text = "the light";
@@ -155,8 +171,8 @@ namespace Biblia.Tests
 
             results.SelectedIndex = 1;
             Window.Get<Button>(search, "bJump").PerformClick();
-            Assert.Equal("Jn.1:5", Window.Get<TextBox>(f, "tVersName").Text);
-            Assert.Equal("Jn.1:5 - sample", Window.Menu(f, "menuHistory").DropDownItems[0].Text);
+            Assert.Equal("Jn. 1:5", Window.Get<TextBox>(f, "tVersName").Text);
+            Assert.Equal("Jn. 1:5 - sample", Window.Menu(f, "menuHistory").DropDownItems[0].Text);
         }
 
         [Fact]
@@ -194,6 +210,10 @@ namespace Biblia.Tests
             Assert.Contains("King James Version (sample)", html);
             Assert.Contains("<a href=\"#9\">Jn.1.4</a>", html);
             Assert.Contains("For God so loved the world", html);
+            Assert.Contains(" <a href=\"#3\">2</a>", html);
+            // The export's own verse name format is gone when it is done.
+            f.GotoVers(11, true);
+            Assert.Equal("Jn. 3:16", Window.Get<TextBox>(f, "tVersName").Text);
         }
 
         [Fact]
@@ -262,7 +282,7 @@ namespace Biblia.Tests
             Window.Reset(false);
             f = Window.Open();
             ToolStripItemCollection history = Window.Menu(f, "menuHistory").DropDownItems;
-            Assert.Equal(new[] { "Jn.3:16 - sample", "Gen.1:3 - sample" }, history.Cast<ToolStripItem>().Select(i => i.Text).ToArray());
+            Assert.Equal(new[] { "Jn. 3:16 - sample", "Gen. 1:3 - sample" }, history.Cast<ToolStripItem>().Select(i => i.Text).ToArray());
             history[1].PerformClick();
             Assert.Equal("Gen. 1:3", Window.Get<TextBox>(f, "tVersName").Text);
             f.Close();
@@ -276,7 +296,10 @@ namespace Biblia.Tests
         [Fact]
         public void SavedLanguageFileTranslatedAndOpenedChangesTheWindowsTexts()
         {
+            WriteShiftedEdition();
             FormBiblia f = Window.Open();
+            f.GotoVers(2, true);
+            f.GotoVers(3, true);
             Window.Menu(f, "menuLanguageSave").PerformClick();
             string english = File.ReadAllText(Path.Combine(Window.Dir, "english.lng"));
             Assert.Contains("ID=\"FormBiblia.menuStrip1.menuTools\"", english);
@@ -286,9 +309,27 @@ namespace Biblia.Tests
             string hungarian = Path.Combine(Window.Dir, "hungarian.lng");
             File.WriteAllText(hungarian, english.Replace("Translated=\"&amp;Tools\"", "Translated=\"&amp;Eszközök\"")
                 .Replace("Translated=\"Search\"", "Translated=\"Keresés\""), System.Text.Encoding.Unicode);
+
+            // Language... in Mono's file dialog: the file's name typed, then Open.
+            OpenFileDialog dialog = Window.Get<OpenFileDialog>(f, "openFileDialogLanguage");
+            BindingFlags field = BindingFlags.NonPublic | BindingFlags.Instance;
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                ComboBox name = (ComboBox)typeof(FileDialog).GetField("fileNameComboBox", field).GetValue(dialog);
+                if (name.FindForm() == null || !name.FindForm().Visible) return;
+                timer.Stop();
+                name.Text = hungarian;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", field).GetValue(dialog)).PerformClick();
+            };
+            timer.Start();
+            Window.Menu(f, "menuLanguageOpen").PerformClick();
+            Assert.Equal("&Eszközök", Window.Menu(f, "menuTools").Text);
+            Assert.Equal(new[] { "other", "sample" }, Window.Menu(f, "menuBible").DropDownItems.Cast<ToolStripItem>().Select(i => i.Text).ToArray());
+            Assert.Equal(new[] { "Gen. 1:3 - other", "Gen. 1:2 - other" }, Window.Menu(f, "menuHistory").DropDownItems.Cast<ToolStripItem>().Select(i => i.Text).ToArray());
+
             f.Close();
-            Window.Reset();
-            Window.WriteSettings("LanguageFile=\"" + hungarian + "\"");
+            Window.Reset(false);
             f = Window.Open();
             Assert.Equal("&Eszközök", Window.Menu(f, "menuTools").Text);
             Window.Menu(f, "menuSearch").PerformClick();
