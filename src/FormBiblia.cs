@@ -77,13 +77,19 @@ namespace Biblia
             return Settings.CurrentSettings.BibleStyle[name];
         }
 
+        /// <summary>Verse names are written in the format of the named verse name style.</summary>
+        static void UseVersNameFormat(string stylename)
+        {
+            BibleRecord.VersNameFormat = ((SectionStyleForVersName)Style(stylename)).VersNameFormat;
+        }
+
         #region start and exit
 
         private void FormBiblia_Load(object sender, EventArgs e)
         {
             Settings s = Settings.CurrentSettings;
             s.Load(StartupFile("settings.xml"));
-            BibleRecord.VersNameFormat = ((SectionStyleForVersName)Style("VersName1")).VersNameFormat;
+            UseVersNameFormat("VersName1");
             if (s.StartUpWindowUse) Bounds = s.StartUpWindow;
             splitContainer1.SplitterDistance = s.TOCWidth;
             tTOC.Font = Style("TableOfContents1").Font;
@@ -517,12 +523,12 @@ namespace Biblia
             int from = VersAt(tMain.SelectionStart);
             int to = VersAt(tMain.SelectionStart + Math.Max(0, tMain.SelectionLength - 1));
             Settings s = Settings.CurrentSettings;
-            BibleRecord.VersNameFormat = ((SectionStyleForVersName)Style("VersName2")).VersNameFormat;
+            UseVersNameFormat("VersName2");
             DataObject data = new DataObject();
             if (s.CopyAsText) data.SetData(DataFormats.UnicodeText, RenderVersesForCopyClipboardInText(from, to));
             if (s.CopyAsRtf) data.SetData(DataFormats.Rtf, RenderVersesForCopyClipboardInRtf(from, to));
             if (s.CopyAsHtml) data.SetData(DataFormats.Html, RenderVersesForCopyClipboardInHtml(from, to));
-            BibleRecord.VersNameFormat = ((SectionStyleForVersName)Style("VersName1")).VersNameFormat;
+            UseVersNameFormat("VersName1");
             Clipboard.SetDataObject(data, true);
         }
 
@@ -565,7 +571,7 @@ namespace Biblia
         private void formsettings_VisibleChanged(object sender, EventArgs e)
         {
             if (formsettings.Visible) return;
-            BibleRecord.VersNameFormat = ((SectionStyleForVersName)Style("VersName1")).VersNameFormat;
+            UseVersNameFormat("VersName1");
             tTOC.Font = Style("TableOfContents1").Font;
             if (BibleCurrent == null) return;
             FillTOC();
