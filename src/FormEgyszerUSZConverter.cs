@@ -32,15 +32,15 @@ namespace Biblia
         private void bConvert_Click(object sender, EventArgs e)
         {
 
-            StreamReader sr = new StreamReader(this.tIn.Text + ".txt");
-            StreamWriter sw = new StreamWriter(this.tIn.Text + ".log", false, Encoding.UTF8);
+            using StreamReader sr = new StreamReader(this.tIn.Text + ".txt");
+            using StreamWriter sw = new StreamWriter(this.tIn.Text + ".log", false, Encoding.UTF8);
             string s = "";
             char[] chArray = new char[] { '0', '1', '2', '3', '4', '5', '6', '7', '8', '9' };
             int num = 0;
             int num2 = 0;
             int num3 = 0;
             int vers = 0;
-            int num5 = 0;
+            int num5 = 1; // the title is line 1
             string body = "";
             string ch = "";
             string str3 = "";

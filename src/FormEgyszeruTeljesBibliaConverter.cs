@@ -460,7 +460,7 @@ namespace Biblia
           chapter++;
         }
         i--;
-        warnings += string.Format("{0}{1}  Verses={2}  {3}{0}", Environment.NewLine, b.BR[i].VersName, darab, (firstpiece.Comments == "" ? "" : "WARNING_COMMENT_REMAINS_IN_FIRST_LINE: " + firstpiece.Comments));
+        warnings += string.Format("{0}{1}  Verses={2}  {3}{0}", Environment.NewLine, firstpiece.VersName, darab, (firstpiece.Comments == "" ? "" : "WARNING_COMMENT_REMAINS_IN_FIRST_LINE: " + firstpiece.Comments));
         string[] sv2 = s2.Split(pipechar);
         foreach (string ss in sv2)
         {
@@ -635,17 +635,14 @@ namespace Biblia
       List<siiii> f_lista = new List<siiii>();
       for (int ii = 0; ii < soc; ii++)
       {
-        for (int jj = ii + 1; jj < soc; jj++)
+        // With darab 2 the middle index is pinned to the outer one, so the triple collapses to
+        // (i,i,i) and only one cut is scored; the break after the inner loop keeps it to one pass.
+        for (int jj = (darab < 3) ? ii : ii + 1; jj < soc; jj++)
         {
-          // With darab 2 the middle index is pinned to the outer one, so the triple collapses to
-          // (i,i,i) and only one cut is scored; the break after the inner loop keeps it to one
-          // pass.
-          if (darab < 3) jj = ii;
-          for (int kk = jj + 1; kk < soc; kk++)
+          // With darab below 4 the last index is pinned to the middle one, so a zero-width third
+          // segment is scored and later skipped by the k != j test.
+          for (int kk = (darab < 4) ? jj : jj + 1; kk < soc; kk++)
           {
-            // With darab below 4 the last index is pinned to the middle one, so a zero-width third
-            // segment is scored and later skipped by the k != j test.
-            if (darab < 4) kk = jj;
             // i<j<k ebben a sorrendben megvan
             int _value = 1000;
             _value += split_opportunities[ii].value + split_opportunities[jj].value + split_opportunities[kk].value;
@@ -685,7 +682,7 @@ namespace Biblia
       int lastchapter = 1;
       int lastvers = 1;
       // Starts at the second record and compares each one with the one before; a verse must follow
-      // in the same chapter or be verse 1 of a new chapter.
+      // in the same chapter or be verse 1 of a new chapter or book.
       for (int i = 1; i < b.BR.Count; i++)
       {
         string[] tmp = b.BR[i].VersName.Split('-'); //GEN-14-22
@@ -694,7 +691,7 @@ namespace Biblia
         int vers = int.Parse(tmp[2]);
         bool bOK = false;
         if (lastchapter == chapter && lastvers == vers - 1) bOK = true;
-        if (lastchapter != chapter && vers == 1) bOK = true;
+        if ((lastchapter != chapter || tmp[0] != b.BR[i - 1].VersName.Split('-')[0]) && vers == 1) bOK = true;
         if (!bOK)
           warnings += string.Format("{0}{1}  ,  {2}{0}", Environment.NewLine, b.BR[i - 1].VersName, b.BR[i].VersName);
 

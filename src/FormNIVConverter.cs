@@ -21,8 +21,8 @@ namespace Biblia
         private void bConvert_Click(object sender, EventArgs e)
         {
             string sIn;
-            StreamReader sr = new StreamReader(tIn.Text+".txt");
-            StreamWriter sw = new StreamWriter(tIn.Text+".log", false, Encoding.UTF8);
+            using StreamReader sr = new StreamReader(tIn.Text+".txt");
+            using StreamWriter sw = new StreamWriter(tIn.Text+".log", false, Encoding.UTF8);
             sw.WriteLine("Date:" + DateTime.Now);
             string sBook = "";
             int iChpt = 0;
@@ -140,7 +140,7 @@ namespace Biblia
                 }
                 else // egyebkent a fejezethez tartozo verset tartunk olvasaba
                 {
-                    if (sIn.EndsWith(s) && !Char.IsDigit(sIn[sIn.Length - 1 - s.Length]))
+                    if (sIn.EndsWith(s) && (sIn == s || !Char.IsDigit(sIn[sIn.Length - 1 - s.Length])))
                     // s a lap szama  ez sor vegen lebegrol
                     // ez a biblia neha lap szamokat is belerak 
                     // mert a NIV allitolag valtozatlan formatum az eredetitol
@@ -150,6 +150,7 @@ namespace Biblia
                         // for some reason página 1 is is extra and renders page2 2 times
                         if (q == 2063) q = 2; // fontos hogy a zsoltarokat mvg figyelembe vegyuk
                         s = q.ToString();
+                        if (sIn.Length == 0) continue; // the line held only the page number
                     }
 
                     // A continuation line before any header leaves BR null here and throws.
@@ -184,8 +185,7 @@ namespace Biblia
                     // example "word: comment".
                     if (ib > 0 && ie < Brec.VersText.Length - 1) // nem töröljük, ha fejezet formátumú szöveg
                     {
-                        // Substring(0, ib - 1) also drops the character right before the '['.
-                        string[] fej = Brec.VersText.Substring(0, ib - 1).Split(SC, StringSplitOptions.RemoveEmptyEntries);
+                        string[] fej = Brec.VersText.Substring(0, ib).Split(SC, StringSplitOptions.RemoveEmptyEntries);
                         if (fej.Length > 0) head = fej[fej.Length - 1];
                     }
                     if (Brec.Comments != "") Brec.Comments += "@";

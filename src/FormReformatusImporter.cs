@@ -340,7 +340,7 @@ namespace Biblia {
                         if (posof_less_than < htmltext.Length - 4) {
                             p += htmltext.Substring(posof_less_than + 4);
                         } return p;
-                    } else { posof_less_than = posof_i2; }
+                    } else { p += htmltext.Substring(posof_less_than + 4, posof_i2 - posof_less_than - 4); posof_less_than = posof_i2; }
 
 
                 } else {

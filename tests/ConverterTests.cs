@@ -38,6 +38,7 @@ namespace Biblia.Tests
 CHAPTER 1
 Ge. 1:1 In the beginning God created the heavens and the earth.
 Ge. 1:2 Now the earth was formless [Or possibly became] and empty,
+3
 darkness was over the surface of the deep.
 CHAPTER 2
 Ge. 2:1 Thus the heavens and the earth were completed.

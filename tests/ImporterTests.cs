@@ -36,7 +36,7 @@ namespace Biblia.Tests
             File.WriteAllText(Path.Combine(dir, "b43c001.htm"), "<TABLE>\n" + Row(1, "", "Kezdetben volt az Ige.", "") + Row(2, "", "Ő kezdetben Istennél volt.", "")
                 + Row(3, "", "Minden általa lett.", "") + "</TABLE>", cp1250);
             File.WriteAllText(Path.Combine(dir, "b01c001.htm"), "<TABLE>\n" + Row(1, "A teremtés (Jn 1,1-3)", "Kezdetben teremtette Isten az eget és a földet.", "")
-                + Row(2, "A hit védelme (Júd 1,3)", "A föld kietlen és puszta volt.", Link(43, 1, "2") + " " + Link(1, 50, "1")) + "</TABLE>", cp1250);
+                + Row(2, "A hit védelme (Júd 1,3)", "A föld kietlen és puszta volt.", Link(43, 1, "2") + " " + Link(1, 50, "1") + " Lásd még<BR>") + "</TABLE>", cp1250);
             Window.CloseMessageBoxes("");
             FormBiblia f = Window.Open();
             Window.Menu(f, "menuReformatusImporter").PerformClick();
@@ -54,7 +54,7 @@ namespace Biblia.Tests
             Bible b = new Bible(Path.Combine(dir, "_OutBibleKESZ.bib"), 0, "ref");
             Assert.Equal(5, b.BibleVersCount);
             Assert.Equal(new[] { "MÓZES ELSŐ KÖNYVE (GENEZIS)", "Móz", "A teremtés", "2;-4" }, new[] { b.BR[0].BookTitle, b.BR[0].VersName1, b.BR[0].SubChapter, b.BR[0].Links });
-            Assert.Equal("3", b.BR[1].Links);
+            Assert.Equal(new[] { "3", "Lásd még" }, new[] { b.BR[1].Links, b.BR[1].Comments });
 
             File.Copy(Path.Combine(dir, "_OutBibleKESZ.bib"), Path.Combine(Window.Dir, "ref.bib"));
             Directory.Delete(dir, true);

@@ -99,7 +99,7 @@ namespace Biblia.Tests
                 b = step("bSplitDoubleVersesInBible_Click");
                 Assert.Equal(SiteEdition().Count - 1 + 1 + 6, b.BibleVersCount);
                 Assert.Equal(new[] { "Gen-1-2", "Gen-1-3" }, new[] { b.BR[1].VersName, b.BR[2].VersName });
-                Assert.Contains("Gen-1-3  Verses=2  WARNING_COMMENT_REMAINS_IN_FIRST_LINE: A note", warning.Text);
+                Assert.Contains("Gen-1-2  Verses=2  WARNING_COMMENT_REMAINS_IN_FIRST_LINE: A note", warning.Text);
                 Assert.Equal(7, b.BR.Count(r => r.VersName.StartsWith("Lev-11-") && int.Parse(r.VersName3) >= 13 && int.Parse(r.VersName3) <= 19));
 
                 Window.Call(converter, "bContinuosVersNames_Click", null, null);
