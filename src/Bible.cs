@@ -57,7 +57,7 @@ namespace Biblia
             BibleShortName = bibleshortname;
             var uHash = 845859914;
 
-            StreamReader r = new StreamReader(filename);
+            using StreamReader r = new StreamReader(filename);
             BibleTitle = r.ReadLine();
 
             int lastIndex = 0;

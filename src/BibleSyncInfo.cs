@@ -19,9 +19,8 @@ namespace Biblia
         
         public BibleSyncInfo(string filename)
         {
-            StreamReader r = new StreamReader(filename);
-            Read(r);
-            r.Close();
+            using (StreamReader r = new StreamReader(filename))
+                Read(r);
         }
 
         public BibleSyncInfo(StreamReader r)

@@ -43,8 +43,7 @@ namespace Biblia
         private void init()
         {
             // Lookup table indexed by char code; only the accented letters listed in EkezetesBetuk
-            // get an entry, so any other char at or above code 192 maps to '\0', and a code of 500
-            // or more throws IndexOutOfRange.
+            // get an entry, and any other char maps to '\0'.
             EkezetNelkulBetukFastSearch = new char[500];
             for(int i = 0; i < EkezetesBetuk.Length; i++)
                 EkezetNelkulBetukFastSearch[EkezetesBetuk[i]] = EkezetNelkulBetuk[i];
@@ -91,7 +90,12 @@ namespace Biblia
                 toolTip1.Show("Started...", bExportTo, bExportTo.Width - 10, bExportTo.Height - 10, 3000);
                 this.Refresh();
 
-                Export(saveFileDialogExportTo.FileName);
+                try {
+                    Export(saveFileDialogExportTo.FileName);
+                } catch(Exception ex) {
+                    MessageBox.Show("Error at: " + errorhelp + "\r\n" + ex.Message, "Export");
+                    return;
+                }
 
                 toolTip1.Show("Done", bExportTo, bExportTo.Width - 10, bExportTo.Height - 10, 3000);
             }
@@ -138,19 +142,16 @@ namespace Biblia
 
         errorhelp = "Opening input-file";
 
-        StreamWriter SO = null;
-
         errorhelp = "Opening output-file for writing";
-        // Overwrites any existing file and writes UTF-8.
-        if(writeToFile)
-            SO = new StreamWriter(targetFilename, false, Encoding.UTF8);
+        // Overwrites any existing file and writes UTF-8; the file is closed when the export ends,
+        // also when a template fails.
+        using StreamWriter SO = writeToFile ? new StreamWriter(targetFilename, false, Encoding.UTF8) : null;
 
 
-        // Appending past a StringBuilder's maxCapacity throws, so a vers name longer than 30 chars
-        // after accent removal, or a rendered record longer than 9000 chars with Html codes on,
-        // aborts the export with that record.
-        StringBuilder fastAppendAccent = new StringBuilder(0, 30);
-        StringBuilder fastAppendAscii = new StringBuilder(0, 9000);
+        // Reused for every record: the vers name after accent removal, and the record with Html
+        // codes; each grows as a long one needs.
+        StringBuilder fastAppendAccent = new StringBuilder(30);
+        StringBuilder fastAppendAscii = new StringBuilder(9000);
 
         // get settings...
         string a_beginning = GetTextBoxCorrectedText(tBeginning);
@@ -266,9 +267,9 @@ namespace Biblia
                     for(int i = 0; i < br.VersName.Length; i++) {
                         char c = br.VersName[i];
                         int ci = (int)c;
-                        // Codes below 192 pass through unchanged; only those at or above go
-                        // through the lookup table, which yields '\0' for unlisted letters.
-                        if(ci < 192)
+                        // Only the letters that the lookup table lists lose their accents; every
+                        // other char passes through unchanged.
+                        if(ci < 192 || ci >= EkezetNelkulBetukFastSearch.Length || EkezetNelkulBetukFastSearch[ci] == '\0')
                             fastAppendAccent.Append(c);
                         else fastAppendAccent.Append(EkezetNelkulBetukFastSearch[ci]);
                     }
@@ -340,8 +341,6 @@ namespace Biblia
         if(onlyPreview)
             tPreview.Text = previewContents.ToString();
         else {
-            // The writer is closed only on success; if a format throws mid-export, the file stays
-            // open and partly written.
             SO.Close();
             tPreview.Text += "   Done.";
         }
@@ -395,9 +394,13 @@ namespace Biblia
         {
             if(DialogResult.OK == openFileDialogInputBible.ShowDialog()) {
                 tInput.Text = openFileDialogInputBible.FileName;
-                // The new bible replaces the old one only if construction succeeds; an exception
-                // here is not caught.
-                b = new Bible(tInput.Text, 0, "TMP");
+                // The new bible replaces the old one only if construction succeeds.
+                try {
+                    b = new Bible(tInput.Text, 0, "TMP");
+                } catch(Exception ex) {
+                    MessageBox.Show("Error:\n" + ex.Message, "Loading bible");
+                    return;
+                }
                 if(cAutoPreview.Checked) {
                     toolTip1.Show("Loading...", bInputBibleBrowse, bInputBibleBrowse.Width - 10, bInputBibleBrowse.Height - 10, 6000);
                     bRefreshPreview_Click(null, null);

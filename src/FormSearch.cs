@@ -98,7 +98,7 @@ namespace Biblia
             {
                 // Turns * into any run of word characters and ? into exactly one, anchored so the
                 // whole index word must match.
-                Regex re = new Regex("^" + pattern.Replace("*", @"\w*").Replace("?", @"\w") + "$");
+                Regex re = new Regex("^" + Regex.Escape(pattern).Replace(@"\*", @"\w*").Replace(@"\?", @"\w") + "$");
                 foreach (string word in bible.Words.Keys)
                     if (re.IsMatch(word)) words.Add(word);
             }
@@ -589,6 +589,8 @@ namespace Biblia
                 Brush b = charRangeHighLightIndex[i] == -1 ? normalbrush : highlightedbrush;
                 e.Graphics.DrawString(resultitem.Text.Substring(cr.First, cr.Length), f, b,  rect, sf);
             }
+            sf.Dispose();
+            foreach (Region r in rs) r.Dispose();
             #endregion
             e.DrawFocusRectangle();
             return;

@@ -24,8 +24,8 @@ namespace Biblia
         /// </summary>
         private static int StartUpSelectedTabIndex = 0;
         /// <summary>
-        /// Set while code writes NumericUpDown values, so their ValueChanged handlers do not copy
-        /// those values back into settings or styles.
+        /// Set while code writes NumericUpDown values or the Show check boxes, so their handlers
+        /// do not copy those values back into settings or styles.
         /// </summary>
         private bool disable_NUD_ValueChanged = false;
 
@@ -125,7 +125,7 @@ namespace Biblia
         /// </summary>
         private void ShowStyle()
         {
-            if (listStyle1.SelectedIndices.Count == 0) return;
+            if (ActStyleListBox.SelectedIndices.Count == 0) return;
 
             if (ActStyleListBox == listStyle1)
             {
@@ -136,7 +136,9 @@ namespace Biblia
                 tFont1.Text = selectedstyle.Font.Name + ",  " + selectedstyle.Font.SizeInPoints + " pt,  " + selectedstyle.Font.Style;
                 // Links1 always shows dark blue, and its colour button is disabled below.
                 tColor1.BackColor = (selectedstyle != Settings.CurrentSettings.BibleStyle["Links1"]) ? selectedstyle.Color : Color.DarkBlue;
+                disable_NUD_ValueChanged = true;
                 cShow1.Checked = selectedstyle.Show;
+                disable_NUD_ValueChanged = false;
 
                 SectionStyleForVersName ssfvn = selectedstyle as SectionStyleForVersName;
                 cVersNameSuperScript1.Visible = (ssfvn != null);
@@ -190,7 +192,9 @@ namespace Biblia
                 SectionStyle selectedstyle = (SectionStyle)listStyle2.SelectedItems[0];
                 tFont2.Text = selectedstyle.Font.Name + ",  " + selectedstyle.Font.SizeInPoints + " pt,  " + selectedstyle.Font.Style;
                 tColor2.BackColor = selectedstyle.Color;
+                disable_NUD_ValueChanged = true;
                 cShow2.Checked = selectedstyle.Show;
+                disable_NUD_ValueChanged = false;
 
                 SectionStyleForVersName ssfvn = selectedstyle as SectionStyleForVersName;
                 cVersNameSuperScript2.Visible = (ssfvn != null);
@@ -313,6 +317,7 @@ namespace Biblia
 
         private void cShow_CheckedChanged(object sender, EventArgs e)
         {
+            if (disable_NUD_ValueChanged) return;
             foreach (object itm in ActStyleListBox.SelectedItems)
                 ((SectionStyle)itm).Show = ((CheckBox)sender).Checked;
 
@@ -401,11 +406,12 @@ namespace Biblia
         }
 
         /// <summary>
-        /// Closing only hides the form, so the same instance, with its edits and the loaded sample
-        /// Bible, is reused the next time it is opened.
+        /// The user's closing only hides the form, so the same instance, with its edits and the
+        /// loaded sample Bible, is reused the next time it is opened.
         /// </summary>
         private void FormSettings_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing) return;
             e.Cancel = true;
             Hide();
         }

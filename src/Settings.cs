@@ -83,9 +83,9 @@ namespace Biblia
       e.SetAttribute( "Name", Name );
       e.SetAttribute( "Show", Show.ToString() );
       e.SetAttribute( "FontName", font.Name );
-      // The size is written in the current culture's number format and parsed the same way. It
-      // reads back only under a culture with the same decimal separator.
-      e.SetAttribute( "FontSize", font.Size.ToString() );
+      // The size is written with a decimal point whatever the culture; a comma written by an
+      // earlier version under another culture reads back as well.
+      e.SetAttribute( "FontSize", font.Size.ToString( System.Globalization.CultureInfo.InvariantCulture ) );
       e.SetAttribute( "FontStyle", ( (int)font.Style ).ToString() );
       // Saved as ARGB hex; opaque blue is "FF0000FF". The constructor parses it back as hex into a
       // signed int with the same bits.
@@ -118,7 +118,7 @@ namespace Biblia
       Show = bool.Parse( a["Show"].Value );
 
       // FONT
-      Font = new System.Drawing.Font( a["FontName"].Value, float.Parse( a["FontSize"].Value ), (FontStyle)int.Parse( a["FontStyle"].Value ) );
+      Font = new System.Drawing.Font( a["FontName"].Value, float.Parse( a["FontSize"].Value.Replace( ',', '.' ), System.Globalization.CultureInfo.InvariantCulture ), (FontStyle)int.Parse( a["FontStyle"].Value ) );
 
       Color = Color.FromArgb( int.Parse( a["Color"].Value, System.Globalization.NumberStyles.HexNumber ) );
       NewLinesBefore = int.Parse( a["NewLinesBefore"].Value );

@@ -199,7 +199,7 @@ namespace Biblia
             // key present in both appears twice in the file. On Load the form-derived record,
             // which comes first, is the one kept.
             foreach (KeyValuePair<string, Translation> item in Texts)            
-                WriteKeyValuePair(writer,item.Key, item.Value.Translated, item.Value.ToolTip);      
+                WriteKeyValuePair(writer,item.Key, item.Value.Translated, item.Value.ToolTip, item.Value.Original);      
       
             writer.WriteEndElement();
             writer.WriteEndDocument();
@@ -305,7 +305,7 @@ namespace Biblia
                 foreach (Control child in item.Controls) SaveControl(w, child, mypath, tooltip);
         }
 
-        private static void WriteKeyValuePair(XmlTextWriter w, string id, string translation, string tooltip)
+        private static void WriteKeyValuePair(XmlTextWriter w, string id, string translation, string tooltip, string original = null)
         {
             w.WriteStartElement(XMLRECORD);
             // Nulls become empty strings, so every record always carries all four attributes.
@@ -314,10 +314,10 @@ namespace Biblia
             if(tooltip==null) tooltip="";
             
             if(id!=null)   w.WriteAttributeString(XMLATTRID, id);
-            // Original and Translated both receive the current text, so a freshly saved file holds
-            // identical pairs. The Translated value is the one a translator edits, and Original
-            // keeps the source wording.
-            if(translation!=null) w.WriteAttributeString(XMLATTRORIG, translation);
+            // A form's record gets the current text as both Original and Translated, so a freshly
+            // saved file holds identical pairs. The Translated value is the one a translator edits,
+            // and Original keeps the source wording, which a dictionary entry brings along.
+            if(translation!=null) w.WriteAttributeString(XMLATTRORIG, original ?? translation);
             if (translation != null) w.WriteAttributeString(XMLATTRTRANS, translation);
             if (tooltip != null) w.WriteAttributeString(XMLATTRTOOLTIP, tooltip);
             w.WriteEndElement();
@@ -334,7 +334,7 @@ namespace Biblia
         /// <param name="filename"></param>
         public static void Load(string filename)
         {
-            XmlTextReader reader = new XmlTextReader(filename);
+            using XmlTextReader reader = new XmlTextReader(filename);
             reader.WhitespaceHandling = WhitespaceHandling.None;
             // With no resolver, external entities and DTD references in the file are not fetched
             // while reading.
@@ -414,6 +414,12 @@ namespace Biblia
                 }
             }
 
+            // The form's own context menu is saved under the form's name.
+            if (form.ContextMenuStrip != null)
+                foreach (ToolStripItem item in form.ContextMenuStrip.Items)
+                    if (item is ToolStripMenuItem)
+                        SetToolStripItemText(form.Name + PathSeparator + form.ContextMenuStrip.Name, (ToolStripMenuItem)item);
+
             foreach (Control ctrl in form.Controls)            
                 SetControlText(form.Name, ctrl, tooltip);
 
@@ -426,9 +432,9 @@ namespace Biblia
             try
             {
                 Translation t = Texts[mypath];
-                // NumericUpDown is skipped so that a stored string never replaces its numeric
-                // value.
-                if (t.Translated != null && !(control is NumericUpDown)) control.Text = t.Translated;
+                // Input controls are skipped: Save keeps only their tooltips, and their Text is user
+                // data, so a stored string never replaces it.
+                if (t.Translated != null && !(control is NumericUpDown | control is TextBox)) control.Text = t.Translated;
                 if (t.ToolTip!=null && tooltip!=null) tooltip.SetToolTip(control, t.ToolTip);
             }
             catch { }

@@ -73,6 +73,25 @@ namespace Biblia.Tests
             return shown;
         }
 
+        /// <summary>
+        /// Answers the dialog when it next opens as a user does in Mono's file dialog: the file's
+        /// name typed, then Open or Save.
+        /// </summary>
+        public static void AnswerFileDialog(FileDialog dialog, string filename)
+        {
+            BindingFlags field = BindingFlags.NonPublic | BindingFlags.Instance;
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                ComboBox name = (ComboBox)typeof(FileDialog).GetField("fileNameComboBox", field).GetValue(dialog);
+                if (name.FindForm() == null || !name.FindForm().Visible) return;
+                timer.Stop();
+                name.Text = filename;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", field).GetValue(dialog)).PerformClick();
+            };
+            timer.Start();
+        }
+
         public static T Get<T>(object o, string name)
         {
             FieldInfo fi = o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
@@ -185,10 +204,18 @@ namespace Biblia.Tests
             ListBox styles = Window.Get<ListBox>(settings, "listStyle1");
             styles.SelectedItem = Settings.CurrentSettings.BibleStyle["Comments1"];
             Window.Get<CheckBox>(settings, "cShow1").Checked = false;
+            // Taking a shown style into the selection changes neither.
+            styles.SetSelected(styles.Items.IndexOf(Settings.CurrentSettings.BibleStyle["Book1"]), true);
+            Assert.False(Settings.CurrentSettings.BibleStyle["Comments1"].Show);
+            Assert.True(Settings.CurrentSettings.BibleStyle["Book1"].Show);
             Window.Get<NumericUpDown>(settings, "NUDVersCountPerPage").Value = 20;
             Assert.Contains("Light is the first work", Window.Get<RichTextBox>(f, "tMain").Text);
             settings.Close();
             Assert.DoesNotContain("Light is the first work", Window.Get<RichTextBox>(f, "tMain").Text);
+            // Only the user's close is turned into hiding; the program's exit is not stopped.
+            FormClosingEventArgs exit = new FormClosingEventArgs(CloseReason.ApplicationExitCall, false);
+            Window.Call(settings, "FormSettings_FormClosing", null, exit);
+            Assert.False(exit.Cancel);
 
             f.Close();
             Window.Reset(false);
@@ -214,6 +241,25 @@ namespace Biblia.Tests
             // The export's own verse name format is gone when it is done.
             f.GotoVers(11, true);
             Assert.Equal("Jn. 3:16", Window.Get<TextBox>(f, "tVersName").Text);
+
+            // A template that fails is reported, and what was written before it is in the file.
+            Window.Get<TextBox>(export, "tMainFormatter").Text = "[9]";
+            string failed = Path.Combine(Window.Dir, "failed.html");
+            File.Delete(failed);
+            List<string> shown = Window.CloseMessageBoxes("Export");
+            Window.AnswerFileDialog(Window.Get<SaveFileDialog>(export, "saveFileDialogExportTo"), failed);
+            Window.Call(export, "bExportTo_Click", null, null);
+            Assert.Single(shown);
+            Assert.Contains("King James Version (sample)", File.ReadAllText(failed));
+
+            // An edition that can't be read is reported, and the one loaded stays.
+            string bad = Path.Combine(Window.Dir, "bad.bib");
+            File.WriteAllText(bad, "Bad edition\nnot a record\n");
+            shown = Window.CloseMessageBoxes("Loading bible");
+            Window.AnswerFileDialog(Window.Get<OpenFileDialog>(export, "openFileDialogInputBible"), bad);
+            Window.Call(export, "bInputBibleBrowse_Click", null, null);
+            Assert.Single(shown);
+            Assert.Equal("King James Version (sample)", Window.Get<Bible>(export, "b").BibleTitle);
         }
 
         [Fact]
@@ -310,19 +356,7 @@ namespace Biblia.Tests
             File.WriteAllText(hungarian, english.Replace("Translated=\"&amp;Tools\"", "Translated=\"&amp;Eszközök\"")
                 .Replace("Translated=\"Search\"", "Translated=\"Keresés\""), System.Text.Encoding.Unicode);
 
-            // Language... in Mono's file dialog: the file's name typed, then Open.
-            OpenFileDialog dialog = Window.Get<OpenFileDialog>(f, "openFileDialogLanguage");
-            BindingFlags field = BindingFlags.NonPublic | BindingFlags.Instance;
-            Timer timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                ComboBox name = (ComboBox)typeof(FileDialog).GetField("fileNameComboBox", field).GetValue(dialog);
-                if (name.FindForm() == null || !name.FindForm().Visible) return;
-                timer.Stop();
-                name.Text = hungarian;
-                ((Button)typeof(FileDialog).GetField("openSaveButton", field).GetValue(dialog)).PerformClick();
-            };
-            timer.Start();
+            Window.AnswerFileDialog(Window.Get<OpenFileDialog>(f, "openFileDialogLanguage"), hungarian);
             Window.Menu(f, "menuLanguageOpen").PerformClick();
             Assert.Equal("&Eszközök", Window.Menu(f, "menuTools").Text);
             Assert.Equal(new[] { "other", "sample" }, Window.Menu(f, "menuBible").DropDownItems.Cast<ToolStripItem>().Select(i => i.Text).ToArray());
@@ -334,6 +368,28 @@ namespace Biblia.Tests
             Assert.Equal("&Eszközök", Window.Menu(f, "menuTools").Text);
             Window.Menu(f, "menuSearch").PerformClick();
             Assert.Equal("Keresés", Window.Open<FormSearch>().Text);
+        }
+
+        [Fact]
+        public void LanguageFileLeavesTypedTextAndTranslatesTheFormsOwnMenu()
+        {
+            Form form = new Form { Name = "FormTest", ContextMenuStrip = new ContextMenuStrip { Name = "menu" } };
+            ToolStripMenuItem item = new ToolStripMenuItem("Copy") { Name = "menuCopy" };
+            form.ContextMenuStrip.Items.Add(item);
+            TextBox box = new TextBox { Name = "tBox", Text = "typed" };
+            form.Controls.Add(box);
+            ToolTip tip = new ToolTip();
+            tip.SetToolTip(box, "A tip");
+            string file = Path.Combine(Window.Dir, "test.lng");
+            TranslationBank.Save(file, form, tip);
+            File.WriteAllText(file, File.ReadAllText(file).Replace("Translated=\"Copy\"", "Translated=\"Másolás\""), System.Text.Encoding.Unicode);
+
+            box.Text = "typed again";
+            TranslationBank.Load(file);
+            TranslationBank.ApplyLoadedTranslationsOnForm(form, tip);
+            Assert.Equal("typed again", box.Text);
+            Assert.Equal("Másolás", item.Text);
+            form.Dispose();
         }
 
         [Fact]
