@@ -134,21 +134,21 @@ namespace Biblia
             #region sorting words for faster searching
             // Total occurrences per search term, summed over all words its wildcard expands to;
             // terms not in the index count 0.
-            int[] longestWords = new int[words.Length];
+            int[] occurrences = new int[words.Length];
             for (int i = 0; i < words.Length; i++)
             {
-                int maxLength = 0;
+                int count = 0;
                 foreach (string w in GetWords(words[i]))
-                    try { maxLength += bible.Words[w].Count; }
+                    try { count += bible.Words[w].Count; }
                     catch { }
-                longestWords[i] = maxLength;
+                occurrences[i] = count;
             }
             // Sorts the terms together with their counts, rarest first, so SearchX seeds from the
             // fewest intervals.
-            Array.Sort(longestWords, words);
-            Array.Sort(longestWords);
+            Array.Sort(occurrences, words);
+            Array.Sort(occurrences);
             for (int i = 0; i < words.Length; i++)
-                listVerses.Items.Add(words[i] + "  " + longestWords[i]);
+                listVerses.Items.Add(words[i] + "  " + occurrences[i]);
             #endregion sorting words for faster searching
 
             int maxhitcount = 500;
@@ -188,17 +188,17 @@ namespace Biblia
         }
         List<ResultItem> Search(string[] words, int maxhitcount, int searchwindowsize)
         {
-            List<string>[] sss = new List<string>[words.Length];
-            for (int i = 0; i < words.Length; i++) sss[i] = GetWords(words[i]);
+            List<string>[] wordlists = new List<string>[words.Length];
+            for (int i = 0; i < words.Length; i++) wordlists[i] = GetWords(words[i]);
 
             List<ResultItem> listResultItems = new List<ResultItem>();
 
             // A term whose wildcard matches no word can never be satisfied, so nothing is
             // searched.
-            foreach (List<string> ss in sss) if (ss.Count == 0) return listResultItems;
+            foreach (List<string> wordlist in wordlists) if (wordlist.Count == 0) return listResultItems;
             this.progressPercent = 0;
             int all = 1;
-            foreach (List<string> ss in sss) all *= ss.Count;
+            foreach (List<string> wordlist in wordlists) all *= wordlist.Count;
             int act = 0;
             long ticks = DateTime.Now.Ticks;
             timerProgress.Enabled = true;
@@ -206,15 +206,15 @@ namespace Biblia
             // Pumps messages once so the progress bar and Stop caption appear before the loop
             // starts.
             Application.DoEvents();
-            int[] scr = new int[words.Length];
-            // Walks every combination of expanded words like an odometer: scr[0] turns fastest,
-            // and a wrap carries into the next position. Example: 3 and 4 candidates give all = 12
-            // combinations.
+            int[] odometer = new int[words.Length];
+            // Walks every combination of expanded words like an odometer: odometer[0] turns
+            // fastest, and a wrap carries into the next position. Example: 3 and 4 candidates give
+            // all = 12 combinations.
             do
             {
-                string[] cwords = new string[sss.Length]; //current words
-                for (int i = 0; i < sss.Length; i++)
-                    cwords[i] = sss[i][scr[i]];
+                string[] cwords = new string[wordlists.Length]; //current words
+                for (int i = 0; i < wordlists.Length; i++)
+                    cwords[i] = wordlists[i][odometer[i]];
                 foreach (ResultItem ri in SearchX(cwords, searchwindowsize))
                 {
                     // A verse found by several combinations is kept once, keyed by its starting
@@ -233,16 +233,16 @@ namespace Biblia
                 int idx = 0;
                 do
                 {
-                    scr[idx]++;
-                    if (scr[idx] >= sss[idx].Count)
+                    odometer[idx]++;
+                    if (odometer[idx] >= wordlists[idx].Count)
                     {
-                        scr[idx] = 0;
+                        odometer[idx] = 0;
                         idx++;
                     }
                     else break;
-                } while (idx < sss.Length);
+                } while (idx < wordlists.Length);
                 // The carry ran past the last position, so every combination has been tried.
-                if (idx >= sss.Length) break;
+                if (idx >= wordlists.Length) break;
                 act++;
                 if (DateTime.Now.Ticks - ticks > 1000000) // 1000000 = 0.1s
                 {
@@ -461,7 +461,7 @@ namespace Biblia
         private void listResults_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (listResults.SelectedIndex < 0) return;
-            toolTip1.SetToolTip(listResults, ((ResultItem)listResults.SelectedItem).Text.ToString());
+            toolTip1.SetToolTip(listResults, ((ResultItem)listResults.SelectedItem).Text);
             movesToHideToolTip = 4;
         }
         private void listResults_MouseMove(object sender, MouseEventArgs e)
@@ -530,11 +530,11 @@ namespace Biblia
             if (e.Index == -1) return;
             listResults.ItemHeight = 18;
 
-            // True when the item is not selected: black text with blue matches; a selected item
+            // An item that is not selected gets black text with blue matches; a selected item
             // gets white text with yellow matches.
-            bool selected = (e.State & DrawItemState.Selected) == 0;
-            Brush normalbrush = selected ? Brushes.Black : Brushes.White;
-            Brush highlightedbrush = selected ? Brushes.Blue : Brushes.Yellow;
+            bool unselected = (e.State & DrawItemState.Selected) == 0;
+            Brush normalbrush = unselected ? Brushes.Black : Brushes.White;
+            Brush highlightedbrush = unselected ? Brushes.Blue : Brushes.Yellow;
 
             e.DrawBackground();
             if (listResults.Items.Count == 0) return;
