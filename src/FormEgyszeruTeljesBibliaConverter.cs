@@ -50,7 +50,7 @@ namespace Biblia
       sr.Close();
       pos = 0;
       int konyvsorszam = 1;
-      int versszam = 1;
+      int fejezetszam = 1;
       int x = 1;
       while (true)
       {
@@ -58,7 +58,7 @@ namespace Biblia
         {
           // Only the very first link is searched for alone; after that a nowrap cell ahead of the
           // next link marks the start of a new book.
-          if (konyvsorszam == 1 && versszam == 1) FindNext("<a href=\"/passage");
+          if (konyvsorszam == 1 && fejezetszam == 1) FindNext("<a href=\"/passage");
           else FindNext("<a href=\"/passage", "<td style=\"white-space: nowrap;\">");
         }
         catch { }
@@ -67,21 +67,21 @@ namespace Biblia
           // Cleared so that the book change is counted once per cell.
           lastfound = "";
           konyvsorszam++;
-          versszam = 1;
+          fejezetszam = 1;
           continue;
         }
         // File names carry book and chapter numbers, e.g. book 1 chapter 3 gives b01c003.htm; the
         // later steps only pick up files starting with "b".
-        string filename = string.Format(@".\ERV\b{0:00}c{1:000}.htm", konyvsorszam, versszam++);
+        string filename = string.Format(@".\ERV\b{0:00}c{1:000}.htm", konyvsorszam, fejezetszam++);
         labelDownloadJelzo.Text = filename + " [" + x++ + "]";
         labelDownloadJelzo.Refresh();
         string tmp = ReadUntil("\"");
         tmp = tmp.Replace("&amp;", "&");
-        string P = "http://www.biblegateway.com/passage" + tmp;
-        wc.DownloadFile(P, filename);
+        string url = "http://www.biblegateway.com/passage" + tmp;
+        wc.DownloadFile(url, filename);
         // The loop stops only after book 66 chapter 22 has been downloaded; that pair is its only
         // exit.
-        if (konyvsorszam == 66 && versszam == 23)
+        if (konyvsorszam == 66 && fejezetszam == 23)
           break;
       }
     }
@@ -548,10 +548,10 @@ namespace Biblia
       }
     }
 
-    private struct sii
+    private struct SplitOpportunity
     {
       public int p, value;
-      public sii(int p1, int value1)
+      public SplitOpportunity(int p1, int value1)
       {
         p = p1;
         value = value1;
@@ -561,10 +561,10 @@ namespace Biblia
         return "(" + p + "," + value + ")";
       }
     }
-    private struct siiii
+    private struct SplitChoice
     {
       public int i, j, k, value;
-      public siiii(int i1, int j1, int k1, int value1)
+      public SplitChoice(int i1, int j1, int k1, int value1)
       {
         i = i1;
         j = j1;
@@ -578,9 +578,9 @@ namespace Biblia
 
     }
 
-    class siiiiComparer : Comparer<siiii>
+    class SplitChoiceComparer : Comparer<SplitChoice>
     {
-      public override int Compare(siiii x, siiii y)
+      public override int Compare(SplitChoice x, SplitChoice y)
       {
         // Orders ascending by score, so the best candidate is the last element after sorting.
         return (x.value - y.value);
@@ -601,16 +601,16 @@ namespace Biblia
       {
         throw new Exception("darab=" + darab);
       }
-      List<sii> split_opportunities = new List<sii>();
+      List<SplitOpportunity> split_opportunities = new List<SplitOpportunity>();
       int darabhossz = s.Length / darab;
 
       // spec karakterek után jó érez el pipe-olni
       string s_e = @",.?!:;„”‘’»«@";
 
-      string pipechar_es_kis_v = pipechar.ToString();
+      string pipestring = pipechar.ToString();
       // The pipe must not be one of the scoring characters, or later splits on it would cut at
       // punctuation.
-      if (s_e.Contains(pipechar_es_kis_v)) throw new Exception("pipechar benne van a spec karakterekben!");
+      if (s_e.Contains(pipestring)) throw new Exception("pipechar benne van a spec karakterekben!");
       for (int i = 1; i < s.Length - 1; i++)
       {
         if (s[i] != ' ') continue;
@@ -627,12 +627,12 @@ namespace Biblia
         }
         if (s[i + 1] == ',') value += (int)(-0.1 * darabhossz);
         if (s[i - 1] == ',') value += (int)(-0.1 * darabhossz);
-        split_opportunities.Add(new sii(i, value));
+        split_opportunities.Add(new SplitOpportunity(i, value));
       }
       int soc = split_opportunities.Count;
 
       //úgy csináljuk, hogy végigmegyünk N^3/2 lehetőségen, és a legjobbat adjuk vissza
-      List<siiii> f_lista = new List<siiii>();
+      List<SplitChoice> f_lista = new List<SplitChoice>();
       for (int ii = 0; ii < soc; ii++)
       {
         // With darab 2 the middle index is pinned to the outer one, so the triple collapses to
@@ -656,21 +656,21 @@ namespace Biblia
             if (darab > 2) _value -= Math.Abs(_b - darabhossz);
             if (darab > 3) _value -= Math.Abs(_c - darabhossz);
             _value -= Math.Abs(_d - darabhossz);
-            f_lista.Add(new siiii(ii, jj, kk, _value));
+            f_lista.Add(new SplitChoice(ii, jj, kk, _value));
             if (darab < 4) break;
           }
           if (darab < 3) break;
         }
       }
-      f_lista.Sort(new siiiiComparer());
+      f_lista.Sort(new SplitChoiceComparer());
       if (f_lista.Count == 0) throw new Exception(string.Format("InsertPipes2(): Nincs feldarabolási lehetőség: darab: {0}\n\n s:\n{1}", darab, s));
-      siiii best = f_lista[f_lista.Count - 1];
+      SplitChoice best = f_lista[f_lista.Count - 1];
       string ret = s;
       // Pipes go in from the rightmost cut leftwards so that each insert leaves the earlier
       // offsets unchanged.
-      ret = ret.Insert(split_opportunities[best.k].p + 1, pipechar_es_kis_v);
-      if (best.k != best.j) ret = ret.Insert(split_opportunities[best.j].p + 1, pipechar_es_kis_v);
-      if (best.j != best.i) ret = ret.Insert(split_opportunities[best.i].p + 1, pipechar_es_kis_v);
+      ret = ret.Insert(split_opportunities[best.k].p + 1, pipestring);
+      if (best.k != best.j) ret = ret.Insert(split_opportunities[best.j].p + 1, pipestring);
+      if (best.j != best.i) ret = ret.Insert(split_opportunities[best.i].p + 1, pipestring);
       return ret;
     }
 
@@ -796,7 +796,7 @@ namespace Biblia
       warnings = "";
       tWarning.Visible = false;
       Bible b = new Bible(@".\ERV\a.bib", 0, "tmpbible");
-      string[] fúll_bookname =
+      string[] full_bookname =
         {
           "Mózes 1. könyve",
           "Mózes 2. könyve",
@@ -872,8 +872,8 @@ namespace Biblia
         // the count of such records must not be above the 66 names.
         if (b.BR[i].VersName2 == "1" && b.BR[i].VersName3 == "1")
         {
-          warnings += string.Format("{0}{1}", Environment.NewLine, fúll_bookname[B]);
-          b.BR[i].BookTitle = fúll_bookname[B++];
+          warnings += string.Format("{0}{1}", Environment.NewLine, full_bookname[B]);
+          b.BR[i].BookTitle = full_bookname[B++];
         }
       }
       tWarning.Text = warnings;
