@@ -79,12 +79,12 @@ namespace Biblia
         public void Write(StreamWriter w)
         {
             w.WriteLine(StartLabelBaseContentLines);
-            foreach (var num in BaseContentLines.GetNumbers())
-                w.WriteLine(num.ToString());
+            foreach (var interval in BaseContentLines.GetIntervals())
+                w.WriteLine(interval.ToString());
 
             w.WriteLine(StartLabelThisContentLines);
-            foreach (var num in ThisContentLines.GetNumbers())
-                w.WriteLine(num.ToString());
+            foreach (var interval in ThisContentLines.GetIntervals())
+                w.WriteLine(interval.ToString());
 
             w.WriteLine(EndLabel);
         }

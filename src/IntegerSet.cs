@@ -9,11 +9,11 @@ namespace Biblia
   /// </summary>
   public class IntegerSet
   {
-    private List<Interval> L = new List<Interval>();
+    private List<Interval> intervals = new List<Interval>();
 
     public void Clear()
     {
-      L.Clear();
+      intervals.Clear();
     }
 
     public void Add( int number )
@@ -40,20 +40,20 @@ namespace Biblia
 
       // Comparing with first - 1 also catches an interval that ends right before the new range.
       // With {1-3}, Add(4, 6) stops at 1-3 and merges into 1-6.
-      for ( ; n < L.Count && ( L[n].Last < first - 1 ); n++ ) { }
+      for ( ; n < intervals.Count && ( intervals[n].Last < first - 1 ); n++ ) { }
 
       int m = n;
 
-      for ( ; m < L.Count && ( L[m].First <= last + 1 ); m++ ) { }
+      for ( ; m < intervals.Count && ( intervals[m].First <= last + 1 ); m++ ) { }
 
       if ( m > n )
       {
-        last = Math.Max( last, L[m - 1].Last );
-        first = Math.Min( first, L[n].First );
-        L.RemoveRange( n, m - n );
+        last = Math.Max( last, intervals[m - 1].Last );
+        first = Math.Min( first, intervals[n].First );
+        intervals.RemoveRange( n, m - n );
       }
 
-      L.Insert( n, new Interval( first, last ) );
+      intervals.Insert( n, new Interval( first, last ) );
     }
 
     public void Remove( int first, int last )
@@ -62,56 +62,56 @@ namespace Biblia
 
       int n = 0;
 
-      for ( ; n < L.Count && ( L[n].Last < first ); n++ ) { }
+      for ( ; n < intervals.Count && ( intervals[n].Last < first ); n++ ) { }
 
       int m = n;
 
-      for ( ; m < L.Count && ( L[m].First <= last ); m++ ) { }
+      for ( ; m < intervals.Count && ( intervals[m].First <= last ); m++ ) { }
 
       if ( m == n ) return;
 
-      if ( n < L.Count )
+      if ( n < intervals.Count )
       {
         // When several intervals are touched, trim the two edge ones, then drop those lying wholly
         // inside the removed range.
         if ( m > n + 1 )
         {
-          if ( L[n].First < first && L[n].Last >= first )
+          if ( intervals[n].First < first && intervals[n].Last >= first )
           {
-            L[n].Last = first - 1;
+            intervals[n].Last = first - 1;
           }
 
-          if ( L[m - 1].First <= last && L[m - 1].Last > last )
+          if ( intervals[m - 1].First <= last && intervals[m - 1].Last > last )
           {
-            L[m - 1].First = last + 1;
+            intervals[m - 1].First = last + 1;
           }
 
           for ( int i = m - 1; i >= n; i-- )
           {
-            if ( L[i].First >= first && L[i].Last <= last )
+            if ( intervals[i].First >= first && intervals[i].Last <= last )
             {
-              L.RemoveAt( i );
+              intervals.RemoveAt( i );
             }
           }
         }
-        else if ( L[n].First < first && last < L[n].Last )
+        else if ( intervals[n].First < first && last < intervals[n].Last )
         {
           // Removing from strictly inside one interval splits it: {1-10} minus 4-6 gives 1-3 and
-          // 7-10. The new tail reads L[n].Last before that value is shortened.
-          L.Insert( n + 1, new Interval( last + 1, L[n].Last ) );
-          L[n].Last = first - 1;
+          // 7-10. The new tail reads intervals[n].Last before that value is shortened.
+          intervals.Insert( n + 1, new Interval( last + 1, intervals[n].Last ) );
+          intervals[n].Last = first - 1;
         }
-        else if ( first <= L[n].First && L[n].Last <= last )
+        else if ( first <= intervals[n].First && intervals[n].Last <= last )
         {
-          L.RemoveAt( n );
+          intervals.RemoveAt( n );
         }
-        else if ( L[n].First < first )
+        else if ( intervals[n].First < first )
         {
-          L[n].Last = first - 1;
+          intervals[n].Last = first - 1;
         }
         else
         {
-          L[n].First = last + 1;
+          intervals[n].First = last + 1;
         }
 
       }
@@ -122,16 +122,16 @@ namespace Biblia
     /// Returns the live list, so changes made by the caller alter the set and can break its
     /// ordering.
     /// </summary>
-    public List<Interval> GetNumbers()
+    public List<Interval> GetIntervals()
     {
-      return L;
+      return intervals;
     }
 
     public bool IsIn( int number )
     {
       // Because intervals are sorted, the first interval ending at or after number is the only one
       // that can hold it.
-      foreach ( Interval i in L )
+      foreach ( Interval i in intervals )
         if ( number <= i.Last )
           return ( i.First <= number );
 
@@ -143,7 +143,7 @@ namespace Biblia
       get
       {
         int result = 0;
-        foreach ( Interval i in L )
+        foreach ( Interval i in intervals )
           result += i.Count;
 
         return result;
@@ -160,7 +160,7 @@ namespace Biblia
         to = result;
       }
       result = 0;
-      foreach ( Interval i in L )
+      foreach ( Interval i in intervals )
       {
         if ( i.Last >= from )
         {
@@ -184,19 +184,19 @@ namespace Biblia
         if ( index < 0 )
           throw new Exception( "Out of bounds" );
 
-        if ( L.Count == 0 )
+        if ( intervals.Count == 0 )
           throw new Exception( "No numbers in IntegerSet" );
 
         // Counts numbers in ascending order: in {1-3, 10-12}, index 4 gives 11. An index at or
         // past Count returns the largest number instead of throwing.
         int n = index;
-        foreach ( Interval i in L )
+        foreach ( Interval i in intervals )
           if ( n < i.Count )
             return i.First + n;
           else
             n -= i.Count;
 
-        return L[L.Count - 1].Last;
+        return intervals[intervals.Count - 1].Last;
       }
     }
 
@@ -206,10 +206,10 @@ namespace Biblia
     {
       get
       {
-        if ( L.Count == 0 )
+        if ( intervals.Count == 0 )
           throw new Exception( "No numbers in IntegerSet" );
 
-        return L[0].First;
+        return intervals[0].First;
       }
     }
 
@@ -217,10 +217,10 @@ namespace Biblia
     {
       get
       {
-        if ( L.Count == 0 )
+        if ( intervals.Count == 0 )
           throw new Exception( "No numbers in IntegerSet" );
 
-        return L[L.Count - 1].Last;
+        return intervals[intervals.Count - 1].Last;
       }
     }
 

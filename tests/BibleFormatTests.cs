@@ -31,8 +31,8 @@ namespace Biblia.Tests
             Assert.Equal(b.BR.Select(r => r.ToString()), again.BR.Select(r => r.ToString()));
             Assert.Equal(new[] { ".Gen", ".Ps", ".Jn" }, again.BookName);
             Assert.Equal(new[] { "0-3", "4-5", "6-11" }, again.BookInterval.Select(i => i.ToString()));
-            Assert.Equal(new[] { "0-5", "8-11" }, again.SyncInfo.BaseContentLines.GetNumbers().Select(i => i.ToString()));
-            Assert.Equal("0-11", again.SyncInfo.ThisContentLines.GetNumbers().Single().ToString());
+            Assert.Equal(new[] { "0-5", "8-11" }, again.SyncInfo.BaseContentLines.GetIntervals().Select(i => i.ToString()));
+            Assert.Equal("0-11", again.SyncInfo.ThisContentLines.GetIntervals().Single().ToString());
             Assert.Equal(b.HashCalculated, again.HashLoaded);
         }
 
@@ -78,11 +78,11 @@ namespace Biblia.Tests
             s.Add(1, 3);
             s.Add(10, 12);
             s.Add(4, 6);
-            Assert.Equal(new[] { "1-6", "10-12" }, s.GetNumbers().Select(i => i.ToString()));
+            Assert.Equal(new[] { "1-6", "10-12" }, s.GetIntervals().Select(i => i.ToString()));
             s.Remove(3, 4);
-            Assert.Equal(new[] { "1-2", "5-6", "10-12" }, s.GetNumbers().Select(i => i.ToString()));
+            Assert.Equal(new[] { "1-2", "5-6", "10-12" }, s.GetIntervals().Select(i => i.ToString()));
             s.Remove(2, 10);
-            Assert.Equal(new[] { "1-1", "11-12" }, s.GetNumbers().Select(i => i.ToString()));
+            Assert.Equal(new[] { "1-1", "11-12" }, s.GetIntervals().Select(i => i.ToString()));
             Assert.Equal(3, s.CountBetween(12, 0));
             Assert.Equal(new[] { 1, 11, 12, 12 }, new[] { s[0], s[1], s[2], s[7] });
             Assert.False(s.IsIn(5));
