@@ -15,7 +15,7 @@ namespace Biblia
 
         #region Biblia Form Settings
 
-        private FormBiblia ParentForm;
+        private FormBiblia MainForm;
         private Bible SampleBible;
 
         /// <summary>
@@ -27,7 +27,7 @@ namespace Biblia
         /// Set while code writes NumericUpDown values or the Show check boxes, so their handlers
         /// do not copy those values back into settings or styles.
         /// </summary>
-        private bool disable_NUD_ValueChanged = false;
+        private bool disable_ValueChanged = false;
 
         /// <summary>
         /// Registers the English defaults for this form's texts. It also registers one key per
@@ -58,10 +58,10 @@ namespace Biblia
         /// </summary>
         private bool tVersNameFormatX_TextChanged_Enabled = true;
                 
-        public FormSettings(FormBiblia parentform)
+        public FormSettings(FormBiblia mainform)
         {
             InitializeComponent();
-            ParentForm = parentform;
+            MainForm = mainform;
             InitEnglishTexts();
             TranslationBank.ApplyLoadedTranslationsOnForm(this, toolTip1);
 
@@ -69,7 +69,7 @@ namespace Biblia
 
             // Each assignment below raises ValueChanged. The flag keeps the NumericUpDown handlers
             // from writing the same values back during load.
-            disable_NUD_ValueChanged = true;
+            disable_ValueChanged = true;
             cCopyAsText.Checked = Settings.CurrentSettings.CopyAsText;
             cCopyAsHtml.Checked = Settings.CurrentSettings.CopyAsHtml;
             cCopyAsRtf.Checked = Settings.CurrentSettings.CopyAsRtf;
@@ -82,7 +82,7 @@ namespace Biblia
             NUDHistoryDays.Value = Settings.CurrentSettings.HistoryDays;
             NUDUpdateCheckDays.Value = Settings.CurrentSettings.UpdateCheckDays;
             tabControl1.SelectedIndex = StartUpSelectedTabIndex;
-            disable_NUD_ValueChanged = false;
+            disable_ValueChanged = false;
 
             // A missing or unreadable sample file only leaves SampleBible null. ShowStyle then
             // previews from the parent's current Bible.
@@ -136,9 +136,9 @@ namespace Biblia
                 tFont1.Text = selectedstyle.Font.Name + ",  " + selectedstyle.Font.SizeInPoints + " pt,  " + selectedstyle.Font.Style;
                 // Links1 always shows dark blue, and its colour button is disabled below.
                 tColor1.BackColor = (selectedstyle != Settings.CurrentSettings.BibleStyle["Links1"]) ? selectedstyle.Color : Color.DarkBlue;
-                disable_NUD_ValueChanged = true;
+                disable_ValueChanged = true;
                 cShow1.Checked = selectedstyle.Show;
-                disable_NUD_ValueChanged = false;
+                disable_ValueChanged = false;
 
                 SectionStyleForVersName ssfvn = selectedstyle as SectionStyleForVersName;
                 cVersNameSuperScript1.Visible = (ssfvn != null);
@@ -166,20 +166,20 @@ namespace Biblia
 
                 // Without the guard, loading a style's numbers would fire ValueChanged and write
                 // them to every selected style.
-                disable_NUD_ValueChanged = true;
+                disable_ValueChanged = true;
                 NUDNewLinesBefore1.Value = selectedstyle.NewLinesBefore;
                 NUDNewLinesAfter1.Value = selectedstyle.NewLinesAfter;
-                disable_NUD_ValueChanged = false;
+                disable_ValueChanged = false;
 
-                if (SampleBible == null) ParentForm.tMainPaintVerses(0, 2, rtbContent1);
+                if (SampleBible == null) MainForm.tMainPaintVerses(0, 2, rtbContent1);
                 else
                 {
                     // Swaps in the sample Bible only for rendering, then restores it. Any code
                     // added between these lines must not leave the parent showing the sample.
-                    Bible tmp = ParentForm.BibleCurrent;
-                    ParentForm.BibleCurrent = SampleBible;
-                    ParentForm.tMainPaintVerses(0, 6, rtbContent1);
-                    ParentForm.BibleCurrent = tmp;
+                    Bible tmp = MainForm.BibleCurrent;
+                    MainForm.BibleCurrent = SampleBible;
+                    MainForm.tMainPaintVerses(0, 6, rtbContent1);
+                    MainForm.BibleCurrent = tmp;
                 }
                 return;
             }
@@ -192,9 +192,9 @@ namespace Biblia
                 SectionStyle selectedstyle = (SectionStyle)listStyle2.SelectedItems[0];
                 tFont2.Text = selectedstyle.Font.Name + ",  " + selectedstyle.Font.SizeInPoints + " pt,  " + selectedstyle.Font.Style;
                 tColor2.BackColor = selectedstyle.Color;
-                disable_NUD_ValueChanged = true;
+                disable_ValueChanged = true;
                 cShow2.Checked = selectedstyle.Show;
-                disable_NUD_ValueChanged = false;
+                disable_ValueChanged = false;
 
                 SectionStyleForVersName ssfvn = selectedstyle as SectionStyleForVersName;
                 cVersNameSuperScript2.Visible = (ssfvn != null);
@@ -210,21 +210,21 @@ namespace Biblia
                     tVersNameFormatX_TextChanged_Enabled = true;
                 }
 
-                disable_NUD_ValueChanged = true;
+                disable_ValueChanged = true;
                 NUDNewLinesBefore2.Value = selectedstyle.NewLinesBefore;
                 NUDNewLinesAfter2.Value = selectedstyle.NewLinesAfter;
-                disable_NUD_ValueChanged = false;
+                disable_ValueChanged = false;
 
                 // The copy preview is rendered as RTF, the same path used for clipboard copying,
                 // so it matches what would be pasted.
                 if (SampleBible == null)
-                    rtbContent2.Rtf = ParentForm.RenderVersesForCopyClipboardInRtf(1, 3);
+                    rtbContent2.Rtf = MainForm.RenderVersesForCopyClipboardInRtf(1, 3);
                 else
                 {
-                    Bible tmp = ParentForm.BibleCurrent;
-                    ParentForm.BibleCurrent = SampleBible;
-                    rtbContent2.Rtf = ParentForm.RenderVersesForCopyClipboardInRtf(0, 6);
-                    ParentForm.BibleCurrent = tmp;
+                    Bible tmp = MainForm.BibleCurrent;
+                    MainForm.BibleCurrent = SampleBible;
+                    rtbContent2.Rtf = MainForm.RenderVersesForCopyClipboardInRtf(0, 6);
+                    MainForm.BibleCurrent = tmp;
                 }
                                 
             }
@@ -276,7 +276,7 @@ namespace Biblia
 
         private void NUDNewLinesBefore_ValueChanged(object sender, EventArgs e)
         {
-            if (disable_NUD_ValueChanged) return;
+            if (disable_ValueChanged) return;
             if (ActStyleListBox.SelectedIndex == -1) return;
             foreach (object itm in ActStyleListBox.SelectedItems)
                 ((SectionStyle)itm).NewLinesBefore = (int)(((NumericUpDown)sender).Value);
@@ -286,7 +286,7 @@ namespace Biblia
 
         private void NUDNewLinesAfter_ValueChanged(object sender, EventArgs e)
         {
-            if (disable_NUD_ValueChanged) return;
+            if (disable_ValueChanged) return;
             if (ActStyleListBox.SelectedIndex == -1) return;
             foreach (object itm in ActStyleListBox.SelectedItems)
                 ((SectionStyle)itm).NewLinesAfter = (int)(((NumericUpDown)sender).Value);
@@ -296,14 +296,14 @@ namespace Biblia
 
         private void NUDVersCountPerPage_ValueChanged(object sender, EventArgs e)
         {
-            if (disable_NUD_ValueChanged) return;
+            if (disable_ValueChanged) return;
             // The designer keeps this value in 20..5000 and moves it in steps of 10.
             Settings.CurrentSettings.VersCountPerPage = Convert.ToInt32(NUDVersCountPerPage.Value);
         }
 
         private void NUDHistoryDays_ValueChanged(object sender, EventArgs e)
         {
-            if (disable_NUD_ValueChanged) return;
+            if (disable_ValueChanged) return;
             // The designer keeps this value in 0..999. Its tooltip says a change needs a program
             // restart.
             Settings.CurrentSettings.HistoryDays = Convert.ToInt32(NUDHistoryDays.Value);
@@ -311,13 +311,13 @@ namespace Biblia
 
         private void NUDUpdateCheckDays_ValueChanged(object sender, EventArgs e)
         {
-            if (disable_NUD_ValueChanged) return;
+            if (disable_ValueChanged) return;
             Settings.CurrentSettings.UpdateCheckDays = Convert.ToInt32(NUDUpdateCheckDays.Value);
         }
 
         private void cShow_CheckedChanged(object sender, EventArgs e)
         {
-            if (disable_NUD_ValueChanged) return;
+            if (disable_ValueChanged) return;
             foreach (object itm in ActStyleListBox.SelectedItems)
                 ((SectionStyle)itm).Show = ((CheckBox)sender).Checked;
 
