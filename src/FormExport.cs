@@ -140,8 +140,6 @@ namespace Biblia
             tPreview.Refresh();
         }
 
-        errorhelp = "Opening input-file";
-
         errorhelp = "Opening output-file for writing";
         // Overwrites any existing file and writes UTF-8; the file is closed when the export ends,
         // also when a template fails.
@@ -266,7 +264,7 @@ namespace Biblia
                     fastAppendAccent.Length = 0;
                     for(int i = 0; i < br.VersName.Length; i++) {
                         char c = br.VersName[i];
-                        int ci = (int)c;
+                        int ci = c;
                         // Only the letters that the lookup table lists lose their accents; every
                         // other char passes through unchanged.
                         if(ci < 192 || ci >= EkezetNelkulBetukFastSearch.Length || EkezetNelkulBetukFastSearch[ci] == '\0')
@@ -306,7 +304,7 @@ namespace Biblia
                 fastAppendAscii.Length = 0;
                 for(int i = 0; i < whole.Length; i++) {
                     char c = whole[i];
-                    int ci = (int)c;
+                    int ci = c;
                     // '@' in the source text marks a line break and is replaced by the user's
                     // line-break string before any Html encoding, so that string itself is never
                     // encoded.
@@ -415,7 +413,7 @@ namespace Biblia
                 try {
                     // Line order here must match bOpenSettings_Click exactly, since the file has
                     // no keys, only positions.
-                    StreamWriter szw = new StreamWriter(saveFileDialogSettings.FileName, false, Encoding.UTF8); ;
+                    StreamWriter szw = new StreamWriter(saveFileDialogSettings.FileName, false, Encoding.UTF8);
                     szw.WriteLine(tBeginning.Text);
                     szw.WriteLine(this.cTOC.Checked ? "1" : "0");
                     szw.WriteLine(tTOCbook.Text);

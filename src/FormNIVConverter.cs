@@ -24,7 +24,6 @@ namespace Biblia
             using StreamReader sr = new StreamReader(tIn.Text+".txt");
             using StreamWriter sw = new StreamWriter(tIn.Text+".log", false, Encoding.UTF8);
             sw.WriteLine("Date:" + DateTime.Now);
-            string sBook = "";
             int iChpt = 0;
             int iCnt = 0;
             int iSbcpt = 0;

@@ -36,13 +36,13 @@ namespace Biblia
     {
       // Expects "BibleShortName|VersName|VersIndex|date". Fewer fields throw
       // IndexOutOfRangeException, and a bad index or date throws FormatException.
-      string[] z = historyfile_line.Trim().Split( new char[] { '|' } );
-      BibleShortName = z[0];
-      VersName = z[1];
-      VersIndex = int.Parse( z[2] );
+      string[] fields = historyfile_line.Trim().Split( new char[] { '|' } );
+      BibleShortName = fields[0];
+      VersName = fields[1];
+      VersIndex = int.Parse( fields[2] );
       // ':' in this format is the culture's time separator, so a line reads back only under a
       // culture whose separator matches the one used when it was written.
-      Date = DateTime.ParseExact( z[3], "yyyy.MM.dd. HH:mm:ss", CultureInfo.CurrentCulture );
+      Date = DateTime.ParseExact( fields[3], "yyyy.MM.dd. HH:mm:ss", CultureInfo.CurrentCulture );
       IsSaved = true;
     }
 

@@ -177,7 +177,7 @@ namespace Biblia
     {
       // A 12 pt font gives an 8.4 pt superscript raised by 7 (12 * 0.6 = 7.2, truncated).
       SuperScriptFont = new Font( this.Font.FontFamily, this.Font.Size * 0.7f, this.Font.Style );
-      SuperScriptOffset = (int)( (float)this.Font.Size * 0.6f );
+      SuperScriptOffset = (int)( this.Font.Size * 0.6f );
     }
 
     /// <summary>
@@ -262,7 +262,7 @@ namespace Biblia
       XmlElement e = d.CreateElement( "Settings" );
       d.AppendChild( e );
 
-      e.SetAttribute( "LanguageFile", LanguageFile.ToString() );
+      e.SetAttribute( "LanguageFile", LanguageFile );
       e.SetAttribute( "CopyAsText", CopyAsText.ToString() );
       e.SetAttribute( "CopyAsHtml", CopyAsHtml.ToString() );
       e.SetAttribute( "CopyAsRtf", CopyAsRtf.ToString() );
