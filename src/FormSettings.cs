@@ -85,7 +85,7 @@ namespace Biblia
             disable_ValueChanged = false;
 
             // A missing or unreadable sample file only leaves SampleBible null. ShowStyle then
-            // previews from the parent's current Bible.
+            // previews from the main window's current Bible.
             try { SampleBible = new Bible("sample.bib", 0, "TMP"); }
             catch { /* Program will work without SampleBible */ }
         }
@@ -175,7 +175,7 @@ namespace Biblia
                 else
                 {
                     // Swaps in the sample Bible only for rendering, then restores it. Any code
-                    // added between these lines must not leave the parent showing the sample.
+                    // added between these lines must not leave the main window showing the sample.
                     Bible tmp = MainForm.BibleCurrent;
                     MainForm.BibleCurrent = SampleBible;
                     MainForm.tMainPaintVerses(0, 6, rtbContent1);
